@@ -1,0 +1,9 @@
+namespace Tools.Domain
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    public class Radar
+    {
+    }
+}

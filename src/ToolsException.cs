@@ -1,0 +1,29 @@
+using System;
+
+namespace Tools
+{
+    /// <summary>
+    /// Every constructor writes to the error log when the object is created, even if it is never
+    /// thrown.
+    /// </summary>
+    public class ToolsException : Exception
+    {
+        public ToolsException(string message)
+        {
+            Logger.Log.Error(message);
+        }
+
+        /// <summary>
+        /// The message and stack trace are separated by a blank line in the log.
+        /// </summary>
+        public ToolsException(string message, string stackTrace)
+        {
+            Logger.Log.Error(message + Environment.NewLine + Environment.NewLine + stackTrace);
+        }
+
+        public ToolsException(Exception ex)
+        {
+            Logger.Log.Error(ex.Message + Environment.NewLine + Environment.NewLine + ex.StackTrace);
+        }
+    }
+}
