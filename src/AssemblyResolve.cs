@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Security.Cryptography.X509Certificates;
-using Protector_Tools.Properties;
 
 namespace Tools
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using Tools.DataServices.PtData;
+using static Tools.DataServices.PtData;
 using Tools.Forms;
 using Tools.Locale;
 using Tools.Controllers;

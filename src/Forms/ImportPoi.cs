@@ -107,7 +107,7 @@ namespace Tools.Forms
                             dataGridViewNahled.Columns[i].MinimumWidth = 122;
                             dataGridViewNahled.Columns[i].Resizable = DataGridViewTriState.False;
                             dataGridViewNahled.Columns[i].DividerWidth = 3;
-                            dataGridViewNahled.Columns[i].Width = 120;
+                            dataGridViewNahled.Columns[i].Width = 122;
                         }
                         dataGridViewNahled.Refresh();
 

@@ -15,6 +15,8 @@ using Tools.Properties;
 using Tools.Domain;
 using System.Drawing;
 using Tools.Helpers;
+using Tools.Controls;
+using Tools.Forms.RadarModule;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
@@ -241,7 +243,7 @@ namespace Tools.Forms
 
             // The same BaseDeviceInfo instance is returned for every request during the life of
             // the container.
-            container.RegisterSingle<IBaseDeviceInfo>(new Tools.IoC.BaseDeviceInfo());
+            container.RegisterInstance<IBaseDeviceInfo>(new Tools.IoC.BaseDeviceInfo());
 
             // Verify makes registration errors appear at startup rather than at the first resolve.
             container.Verify();
@@ -486,6 +488,145 @@ namespace Tools.Forms
             PanelMainControl.SelectedPage = PanelBlank;
 
             PrepnoutMenu(true, buttonMenuUpdateTools, PanelUpdateTools);
+        }
+
+        /// <summary>
+        /// Přepnutí menu: označí tlačítko zobrazené stránky a načte do ní nastavení zařízení
+        /// </summary>
+        private void PrepnoutMenu(bool oznacit, Button tlacitko, MultiPanelPage panel)
+        {
+            foreach (var button in PanelLeveMenu.Controls.OfType<Button>())
+                button.BackColor = SystemColors.Control;
+            if (oznacit && tlacitko != null)
+                tlacitko.BackColor = Color.FromArgb(206, 202, 193);
+            _activePanel = panel;
+
+            if (panel == PanelUserSettings)
+                AssignUserSettingsModelToControls();
+            else if (panel == PanelModuleRadar)
+                AssignRadarModelToControls();
+            else if (panel == PanelModuleLaser)
+                AssignLaserModelToControls();
+            else if (panel == PanelModuleGps && oznacit)
+                AssignPoiModelToControls();
+            else if (panel == PanelKnihaJizd)
+                AssignMileageLogModelToControls();
+        }
+
+        private void AssignUserSettingsModelToControls()
+        {
+            _userSettingsModel.LoadUserSettings();
+            trackBarVolume.Value = _userSettingsModel.Volume;
+            checkBoxMute.Checked = _userSettingsModel.MutedVolume != _userSettingsModel.Volume;
+            trackBarMutedVolume.Value = _userSettingsModel.MutedVolume;
+            checkBoxGongs.Checked = _userSettingsModel.Gongs;
+            checkBoxStartingSound.Checked = _userSettingsModel.StartingSound;
+            checkBoxVoiceSignalizations.Checked = _userSettingsModel.VoiceSignalization;
+            checkBoxProtectorIIRadaraFreqVoice.Checked = _userSettingsModel.RadarVoiceSignalizationFreqII;
+            short band = _userSettingsModel.RadarVoiceSignalizationRadarBandII;
+            checkBoxAlarmTypeRadarOrLaser.Checked = band == 1 || band == 2;
+            checkBoxProtectorIIBandwithVoice.Checked = band == 1 || band == 3;
+            groupBoxProtectorIIVOiceSignalization.Visible = _userSettingsModel.ShowGroupBoxProtectorIIVoiceSignalizations;
+            checkBoxMenuDeactivateLaserModule.Checked = _userSettingsModel.PolozkaMenuLaserModuleDeactivate;
+            checkBoxDisableLastCall.Checked = _userSettingsModel.PolozkaMenuDisableLastCall;
+            checkBoxMenuSetVolume.Checked = _userSettingsModel.PolozkaMenuSetVolume;
+            checkBoxMenuSaveGpsPosition.Checked = _userSettingsModel.PolozkaMenuSaveGpsPosition;
+            checkBoxMenuSetFilters.Checked = _userSettingsModel.PolozkaMenuSetFilters;
+            checkBoxMenuSwitchRadarband.Checked = _userSettingsModel.PolozkaMenuSwitchRadarBand;
+            checkBoxMenuChangeRouteType.Checked = _userSettingsModel.PolozkaMenuChangeRouteType;
+            checkBoxMenuDisableEnableLaserModule.Checked = _userSettingsModel.PolozkaMenuEnableLaserModule;
+            checkBoxRadarHunterRewrite.Checked = _userSettingsModel.Bluetooth == 2;
+            textBoxBluetoothPin.Text = _userSettingsModel.BluetoothPin;
+            textBoxBLuetoothDeviceName.Text = _userSettingsModel.BluetoothDeviceName;
+            _userSettingsModel.IsCommitted = true;
+        }
+
+        private void AssignRadarModelToControls()
+        {
+            _radarModuleModel.LoadRadarSettings();
+            trackBarSpeedFilter.Value = _radarModuleModel.SpeedFilter;
+            trackBarStanK.Value = _radarModuleModel.StandardK1;
+            trackBarStanKA.Value = _radarModuleModel.StandardKa;
+            trackBarK1.Value = _radarModuleModel.EnhancedCity1K1;
+            trackBarK2.Value = _radarModuleModel.EnhancedCity2K1;
+            trackBarKA1.Value = _radarModuleModel.EnhancedCity1Ka;
+            trackBarKA2.Value = _radarModuleModel.EnhancedCity2Ka;
+            checkBoxVoiceSignaliationKKA.Checked = _radarModuleModel.VoiceSignalizationKKA;
+            checkBoxVoiceSignaliationKKA.Visible = _radarModuleModel.ShowVoiceSignalizationKKA;
+            checkBoxRadarVoiceSignalization.Checked = _radarModuleModel.RadarVoiceSignalization;
+            checkBoxRadarVoiceSignalization.Visible = _radarModuleModel.ShowRadarVoiceSignalization;
+
+            // Pásma podle typu radaru: 975, STiR Plus, ostatní STiR
+            panelRadarUserControl.Controls.Clear();
+            int radarCz = _radarModuleModel.RadarCZ, radarEu = _radarModuleModel.RadarEU, radarSk = _radarModuleModel.RadarSK;
+            Control pasma = null;
+            if (_radarModuleModel.Radar == (int)ERadarModule.Beltronics975e)
+            {
+                _beltronics975 = new BandwidthBeltronics975(_radarModuleModel);
+                _beltronics975.Load975Settings(radarCz, radarEu, radarSk);
+                pasma = _beltronics975;
+            }
+            else if (_radarModuleModel.Radar == (int)ERadarModule.BeltronicsSTiRMEdition)
+            {
+                _beltronicStriRPlus = new BandwithBeltronicsStiRPlus(_radarModuleModel);
+                _beltronicStriRPlus.LoadStiR(radarCz, radarEu, radarSk);
+                pasma = _beltronicStriRPlus;
+            }
+            else if (_radarModuleModel.Radar != (int)ERadarModule.Radar)
+            {
+                _beltronicsStiR = new BandwithBeltronicsStiR(_radarModuleModel);
+                _beltronicsStiR.LoadStiR(radarCz, radarEu, radarSk);
+                pasma = _beltronicsStiR;
+            }
+            if (pasma != null)
+                panelRadarUserControl.Controls.Add(pasma);
+            _radarModuleModel.IsCommitted = true;
+        }
+
+        private void AssignLaserModelToControls()
+        {
+            _laserModuleModel.LoadLaserSettings();
+            laserModuleModelBindingSource.DataSource = _laserModuleModel;
+            textBoxLaserType.Text = _laserModuleModel.GetJammerType;
+            checkBoxDelkaRuseniNeomezene.Checked = _laserModuleModel.InterferenceLength > trackBarInterferenceLength.Maximum;
+            if (_laserModuleModel.InterferenceLength <= trackBarInterferenceLength.Maximum)
+                trackBarInterferenceLength.Value = _laserModuleModel.InterferenceLength;
+            checkBoxParkingFunction.Checked = _laserModuleModel.Parking == 0;
+            checkBoxActiveTempomat.Checked = _laserModuleModel.ActiveTempomat;
+            checkBoxPoliscan.Checked = _laserModuleModel.Poliscan;
+            checkBoxInfraCameras.Checked = _laserModuleModel.InfraCameras;
+            checkBoxLaserDetection.Checked = _laserModuleModel.LaserDetection;
+            _laserModuleModel.IsCommitted = true;
+        }
+
+        private void AssignMileageLogModelToControls()
+        {
+            _mileageLogModel.LoadMileageLogSettings();
+            checkBoxMileagLogEnable.Checked = _mileageLogModel.IsMileageLogEnabled;
+            ComboBoxWayType.Enabled = _mileageLogModel.IsMileageLogEnabled;
+            ComboBoxWayType.SelectedIndex = _mileageLogModel.WayType;
+            textBoxSpz.Text = _mileageLogModel.LicencePlate;
+            _mileageLogModel.IsCommitted = true;
+        }
+
+        /// <summary>
+        /// Uloží nastavení zobrazené stránky do zařízení
+        /// </summary>
+        private void ButtonSaveClick(object sender, EventArgs e)
+        {
+            if (_activePanel == PanelUserSettings)
+                _userSettingsModel.SaveUserSettings();
+            else if (_activePanel == PanelModuleRadar)
+                _radarModuleModel.SaveRadarSettings();
+            else if (_activePanel == PanelModuleLaser)
+                _laserModuleModel.SaveLaserSettings();
+            else if (_activePanel == PanelModuleGps)
+            {
+                _gpsPointsSettingsModel.SaveEnabledPoints();
+                _gpsPointsSettingsModel.SaveSettings();
+            }
+            else if (_activePanel == PanelKnihaJizd)
+                _mileageLogModel.SaveMileageSettings();
         }
 
         private void EnableServicePointsInPoi()

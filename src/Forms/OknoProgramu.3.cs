@@ -18,7 +18,6 @@ using Tools.Controls;
 using Tools.DataServices;
 using Tools.Domain;
 using Tools.Locale;
-using Tools.Logging;
 using Tools.Models;
 using Tools.Progressbar;
 using Tools.Properties;
@@ -709,6 +708,164 @@ namespace Tools.Forms
 
         public void Remove()
         {
+            gMapControl.ReloadMap();
+        }
+
+        /// <summary>
+        /// Dvojklik zahájí úpravu buňky (tabulka se jinak upravuje po stisku klávesy)
+        /// </summary>
+        private void DatabazeCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || poiDatabase.Columns[e.ColumnIndex].ReadOnly)
+                return;
+            poiDatabase.CurrentCell = poiDatabase.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            poiDatabase.BeginEdit(true);
+        }
+
+        private void PanelGeoSizeChanged(object sender, EventArgs e)
+        {
+            gMapControl.Height = PanelGeo.Height;
+            gMapControl.Width = PanelGeo.Width - panelGeoRightWrapper.Width;
+        }
+
+        /// <summary>
+        /// Kliknutí na značku vybere její řádek v tabulce, ze které značka vznikla
+        /// </summary>
+        private void MarkerClicked(GMapMarker item, MouseEventArgs e)
+        {
+            var row = item.Tag as DataGridViewRow;
+            if (e.Button != MouseButtons.Left || row == null || row.DataGridView == null)
+                return;
+            row.DataGridView.ClearSelection();
+            row.Selected = true;
+            row.DataGridView.FirstDisplayedScrollingRowIndex = row.Index;
+        }
+
+        private void GMapControl1OnMarkerEnter(GMapMarker item)
+        {
+            gMapControl.Cursor = Cursors.Hand;
+        }
+
+        private void GMapControl1OnMarkerLeave(GMapMarker item)
+        {
+            gMapControl.Cursor = Cursors.Default;
+        }
+
+        private void GMapControlMouseMove(object sender, MouseEventArgs e)
+        {
+            PointLatLng point = gMapControl.FromLocalToLatLng(e.X, e.Y);
+            textBoxLat.Text = point.Lat.ToString("0.000000", CultureInfo.InvariantCulture);
+            textBoxLong.Text = point.Lng.ToString("0.000000", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Levé tlačítko při zapnutém měření přidá bod do cesty, pravé nabídne přidání bodu do
+        /// databáze, nad bodem databáze i jeho smazání
+        /// </summary>
+        private void MapMouseClick(object sender, MouseEventArgs e)
+        {
+            PointLatLng point = gMapControl.FromLocalToLatLng(e.X, e.Y);
+            if (e.Button == MouseButtons.Right)
+            {
+                GMapMarker marker = MarkerAt(e.Location);
+                _pointMap = marker != null ? marker.Position : point;
+                _conMenu.Items[1].Enabled = marker != null;
+                _conMenu.Show(gMapControl, e.Location);
+                return;
+            }
+            if (e.Button != MouseButtons.Left || !_geoViewModel.EnableMapMeasurement)
+                return;
+
+            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "PlainMeasureOverlay");
+            if (overlay == null)
+            {
+                overlay = new GMapOverlay(gMapControl, "PlainMeasureOverlay");
+                gMapControl.Overlays.Add(overlay);
+            }
+            List<PointLatLng> route = _geoViewModel.PointsInRoute;
+            route.Add(point);
+            overlay.Markers.Add(new GMapMarkerAngleGreen(point, null));
+            listBoxRoutes.Items.Add(string.Format(CultureInfo.InvariantCulture, "{0:0.000000}, {1:0.000000}", point.Lat, point.Lng));
+            if (route.Count < 2)
+                return;
+
+            overlay.Routes.Clear();
+            overlay.Routes.Add(new GMapRoute(route, "PlainMeasureRoute"));
+            double distance = 0;
+            for (int i = 1; i < route.Count; i++)
+                distance += GetDistance(route[i - 1], route[i]);
+            textBoxDistance.Text = distance.ToString("0.000", CultureInfo.InvariantCulture);
+            textBoxAzimut.Text = GetBearing(route[route.Count - 2], point);
+        }
+
+        private GMapMarker MarkerAt(Point location)
+        {
+            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "GpsOverlay");
+            return overlay == null ? null : overlay.Markers.LastOrDefault(m =>
+                m.Tag is DataGridViewRow && ((DataGridViewRow)m.Tag).DataGridView == poiDatabase &&
+                new Rectangle(m.LocalPosition, m.Size).Contains(location));
+        }
+
+        /// <summary>
+        /// Vzdálenost dvou bodů v kilometrech po hlavní kružnici
+        /// </summary>
+        private static double GetDistance(PointLatLng start, PointLatLng stop)
+        {
+            const double earthRadius = 6371.0;
+            double dLat = (stop.Lat - start.Lat) * Math.PI / 180;
+            double dLng = (stop.Lng - start.Lng) * Math.PI / 180;
+            double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) +
+                       Math.Cos(start.Lat * Math.PI / 180) * Math.Cos(stop.Lat * Math.PI / 180) * Math.Sin(dLng / 2) * Math.Sin(dLng / 2);
+            return earthRadius * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
+        }
+
+        /// <summary>
+        /// Přidá do editoru POI bod na místě kliknutí do mapy
+        /// </summary>
+        private void AddToDatabaseClick(object sender, EventArgs e)
+        {
+            ButtonPridatClick(sender, e);
+            var row = (PtData.GpsRow)((DataRowView)gpsBSource.Current).Row;
+            row.sirka = _pointMap.Lat;
+            row.delka = _pointMap.Lng;
+            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "GpsOverlay");
+            if (overlay != null)
+                overlay.Markers.Add(new GMapMarkerGoogleGreen(_pointMap, 0, 0)
+                {
+                    Tag = poiDatabase.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem == gpsBSource.Current)
+                });
+        }
+
+        /// <summary>
+        /// Smaže z editoru POI bod, na jehož značku se klikne v mapě
+        /// </summary>
+        private void DeleteFromDatabaseClick(object sender, EventArgs e)
+        {
+            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "GpsOverlay");
+            GMapMarker marker = overlay == null ? null : overlay.Markers.FirstOrDefault(m => m.Position.Equals(_pointMap) && m.Tag is DataGridViewRow);
+            if (marker == null)
+                return;
+            var row = (DataGridViewRow)marker.Tag;
+            if (row.DataGridView == poiDatabase && !row.IsNewRow)
+                poiDatabase.Rows.Remove(row);
+            overlay.Markers.Remove(marker);
+        }
+
+        private void ButtonCenterMapClick(object sender, EventArgs e)
+        {
+            RectLatLng? rect = gMapControl.GetRectOfAllMarkers("GpsOverlay");
+            if (rect != null)
+                gMapControl.SetZoomToFitRect(rect.Value);
+        }
+
+        private void ChangeProvider(GMapProvider provider)
+        {
+            gMapControl.MapProvider = provider;
+            gMapControl.MinZoom = provider.MinZoom;
+            if (provider.MaxZoom != null)
+                gMapControl.MaxZoom = provider.MaxZoom.Value;
+            _zoomTrack.Minimum = gMapControl.MinZoom;
+            _zoomTrack.Maximum = gMapControl.MaxZoom;
             gMapControl.ReloadMap();
         }
 

@@ -14,16 +14,10 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using Tools.BackgroundWorkers;
-using Tools.Communication;
-using Tools.Connection.Rs232;
 using Tools.Controllers;
-using Tools.Controllers.PlatformIndependent;
 using Tools.DataServices;
-using Tools.Generators.NMEA_NET;
 using Tools.Helpers;
 using Tools.Locale;
-using Tools.ModelsPortable;
-using Logger = Tools.Controllers.Logger;
 using Tools.Properties;
 
 namespace Tools.Forms
@@ -226,6 +220,104 @@ namespace Tools.Forms
             labelToleranceHlaseniHodnota.Text = trackBarSpeedTolerance.Value.ToString(CultureInfo.InvariantCulture);
             _gpsPointsSettingsModel.SpeedTolerance = trackBarSpeedTolerance.Value;
 
+        }
+
+        /// <summary>
+        /// Posuv jezdce uživatelem: hodnotu zapíše jeho ValueChanged
+        /// </summary>
+        private void TrackBarScroll(object sender, EventArgs e)
+        {
+            ((TrackBar)sender).Focus();
+        }
+
+        private void TrackBarHlasitostValueChanged(object sender, EventArgs e)
+        {
+            labelVolumeValue.Text = trackBarVolume.Value.ToString(CultureInfo.InvariantCulture);
+            _userSettingsModel.Volume = trackBarVolume.Value;
+            // Ztlumená hlasitost nesmí být vyšší než hlasitost
+            if (trackBarMutedVolume.Value > trackBarVolume.Value)
+                trackBarMutedVolume.Value = trackBarVolume.Value;
+        }
+
+        private void TrackBarTlumenaHlasitostValueChanged(object sender, EventArgs e)
+        {
+            labelMutedVolumeValue.Text = trackBarMutedVolume.Value.ToString(CultureInfo.InvariantCulture);
+            _userSettingsModel.MutedVolume = trackBarMutedVolume.Value;
+        }
+
+        private void TrackBarHlaseniPrekroceniRychlostiValueChanged(object sender, EventArgs e)
+        {
+            labelHlaseniPoplachuPrekrocRychlHodnota.Text = trackBarSpeedFilter.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.SpeedFilter = trackBarSpeedFilter.Value;
+        }
+
+        private void TrackBarStandartK1ValueChanged(object sender, EventArgs e)
+        {
+            labelK1Hodnota.Text = trackBarStanK.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.StandardK1 = trackBarStanK.Value;
+        }
+
+        private void TrackBarStandartKa1ValueChanged(object sender, EventArgs e)
+        {
+            labelKA1Hodnota.Text = trackBarStanKA.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.StandardKa = trackBarStanKA.Value;
+        }
+
+        private void TrackBarEnhancedK1ValueChanged(object sender, EventArgs e)
+        {
+            labelK2Hodnota.Text = trackBarK1.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.EnhancedCity1K1 = trackBarK1.Value;
+        }
+
+        private void TrackBarEnhancedK2ValueChanged(object sender, EventArgs e)
+        {
+            labelK3Hodnota.Text = trackBarK2.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.EnhancedCity2K1 = trackBarK2.Value;
+        }
+
+        private void TrackBarEnhancedKa1ValueChanged(object sender, EventArgs e)
+        {
+            labelKa2Hodnota.Text = trackBarKA1.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.EnhancedCity1Ka = trackBarKA1.Value;
+        }
+
+        private void TrackBarEnhancedKa2ValueChanged(object sender, EventArgs e)
+        {
+            labelKa3Hodnota.Text = trackBarKA2.Value.ToString(CultureInfo.InvariantCulture);
+            _radarModuleModel.EnhancedCity2Ka = trackBarKA2.Value;
+        }
+
+        private void TrackBarDelkaRuseniValueChanged(object sender, EventArgs e)
+        {
+            labelDelkaRuseniHodnota.Text = trackBarInterferenceLength.Value.ToString(CultureInfo.InvariantCulture);
+            if (!checkBoxDelkaRuseniNeomezene.Checked)
+                _laserModuleModel.InterferenceLength = trackBarInterferenceLength.Value;
+        }
+
+        /// <summary>
+        /// Neomezená délka rušení se zapisuje jako hodnota nad rozsahem jezdce
+        /// </summary>
+        private void CheckBoxDelkaRuseniNeomezeneCheckedChanged(object sender, EventArgs e)
+        {
+            trackBarInterferenceLength.Enabled = !checkBoxDelkaRuseniNeomezene.Checked;
+            _laserModuleModel.InterferenceLength = checkBoxDelkaRuseniNeomezene.Checked
+                ? trackBarInterferenceLength.Maximum + 1
+                : trackBarInterferenceLength.Value;
+        }
+
+        private void TrackBarCitlivostAsistentaValueChanged(object sender, EventArgs e)
+        {
+            labelModulLaserCitlivostAsistentaHodnota.Text = trackBarParking.Value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Nastavení rušení lze měnit jen u modulu s rušičkou
+        /// </summary>
+        private void TextBoxLaserType_TextChanged(object sender, EventArgs e)
+        {
+            bool jammer = textBoxLaserType.Text != LStrings.JammerWithout;
+            trackBarInterferenceLength.Enabled = jammer && !checkBoxDelkaRuseniNeomezene.Checked;
+            checkBoxDelkaRuseniNeomezene.Enabled = jammer;
         }
 
         private void DuplikovatToolStripMenuItemClick(object sender, EventArgs e)

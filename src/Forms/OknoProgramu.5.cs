@@ -2,49 +2,28 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Tools.Settings;
 using System.IO;
 using System.Data;
 using System.Globalization;
-using Tools.SqLite;
-using Tools.Extensions;
-using Tools.SqLite.Devices;
-using Tools.SqLite.Global;
-using Tools.SqLite.Global.Constants;
-using Tools.SqLite.Utilities;
 using Tools.Progressbar;
 using Tools.Controllers;
 using System.Reflection;
 using System.Threading;
-using Tools.Structures;
 using System.Drawing;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using Tools.Locale;
-using Tools.OpenStrretMap;
 using Tools.Services.GMap.GMap.NET.WindowsForms.GMap.NET.WindowsForms.Markers;
-using Tools.Parsing;
 using Tools.Helpers;
-using Tools.DataControllers;
-using Tools.Forms.Translates;
 using System.CodeDom;
 using Microsoft.Win32;
 using Ionic.Zip;
 using Ionic.Zlib;
 using System.Security.Cryptography;
-using DevExpress.LookAndFeel;
 using GMap.NET.WindowsForms;
-using DevExpress.XtraGrid.Columns;
-using ToastNotifications.Messages;
 using GMap.NET.WindowsForms.Markers;
-using Tools.Forms.Database;
-using Tools.OpenStrretMap.Helpers;
 using Tools.DataServices;
-using DevExpress.XtraEditors.Controls;
 using Exception = System.Exception;
-using Tools.Commons.Global.Constants;
-using Tools.Commons.Services;
-using Tools.Logger;
 using Tools.Properties;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -267,7 +246,7 @@ namespace Tools.Forms
 
         private void LogGridCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (logGrid.Columns[e.ColumnIndex] != sIRKADataGridViewTextBoxColumn || e.Value.ToString() != "Not found") { return; }
+            if (logGrid.Columns[e.ColumnIndex] != sIRKADataGridViewTextBoxColumn || Convert.ToString(e.Value) != "Not found") { return; }
 
             logGrid.Rows[e.RowIndex].DefaultCellStyle = new DataGridViewCellStyle() { ForeColor = Color.Gray };
         }

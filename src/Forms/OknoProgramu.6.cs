@@ -225,6 +225,72 @@ namespace Tools.Forms
 
         #endregion
 
+        #region Menu
+
+        private void UkoncitToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void ZobrazovatDat2ToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            zobrazovatDat2ToolStripMenuItem.Checked = !zobrazovatDat2ToolStripMenuItem.Checked;
+            poiDatabase.Columns[3].Visible = zobrazovatDat2ToolStripMenuItem.Checked;
+            Properties.Settings.Default.ZobrazovatDat2 = zobrazovatDat2ToolStripMenuItem.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        private void ZobrazovatUhelToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            zobrazovatUhelToolStripMenuItem.Checked = !zobrazovatUhelToolStripMenuItem.Checked;
+            ColumnUhel.Visible = zobrazovatUhelToolStripMenuItem.Checked;
+            Properties.Settings.Default.ZobrazovatUhel = zobrazovatUhelToolStripMenuItem.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Import bodů z CSV do editoru POI
+        /// </summary>
+        private void ButtonImportzCsvClick(object sender, EventArgs e)
+        {
+            int pocet = ptData.Gps.Rows.Count;
+            using (var import = new ImportPoi(poiDatabase, _currentLocale))
+                import.ShowDialog(this);
+            if (ptData.Gps.Rows.Count > pocet)
+                _usrDatImported = true;
+        }
+
+        /// <summary>
+        /// Tisk zobrazené stránky: nápověda tiskem prohlížeče, mapa jako obrázek
+        /// </summary>
+        private void TiskToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            try
+            {
+                if (PanelMain.SelectedPage == PanelWebBrowser)
+                {
+                    webBrowser1.ShowPrintDialog();
+                    return;
+                }
+                if (PanelMain.SelectedPage != PanelGeo)
+                    return;
+                _img = new Bitmap(gMapControl.Width, gMapControl.Height);
+                gMapControl.DrawToBitmap((Bitmap)_img, new Rectangle(Point.Empty, gMapControl.Size));
+                var document = new System.Drawing.Printing.PrintDocument();
+                document.PrintPage += (s, args) => args.Graphics.DrawImage(_img, args.MarginBounds.Location);
+                pageSetupDialog1.Document = document;
+                printDialog1.Document = document;
+                printPreviewDialog1.Document = document;
+                printPreviewDialog1.ShowDialog(this);
+            }
+            catch (System.Drawing.Printing.InvalidPrinterException ex)
+            {
+                ToolsMessageBox.Show(ex.Message, LStrings.Error, EnumMessageIcon.Error, EnumMessageButton.Ok);
+            }
+        }
+
+        #endregion
+
         #region Firmware
 
         private void checkBoxCheckFwVersionOnStartupClick(object sender, EventArgs e)
@@ -274,6 +340,86 @@ namespace Tools.Forms
 
                 ToolsMessageBox.Show(LStrings.FWUpToDate, LStrings.VersionInformationCaption);
             }
+        }
+
+        private void FindNewUpdate(object sender, EventArgs e)
+        {
+            SearchForToolsUpdate();
+        }
+
+        private void FindNewDbVersion(object sender, EventArgs e)
+        {
+            SearchForDbUpdate("kam.dat");
+        }
+
+        /// <summary>
+        /// Kontrola nové verze programu; nalezenou verzi nabídne ke stažení
+        /// </summary>
+        private void SearchForToolsUpdate()
+        {
+            if (!_updateForm.IsUpdateAvailable(_curVersion, out _newVersion))
+            {
+                labelProgressBar.Text = string.Empty;
+                return;
+            }
+            _updateForm.UpdateToNewVersion(_newVersion);
+        }
+
+        /// <summary>
+        /// Kontrola nové verze databáze; nalezenou verzi nabídne ke stažení
+        /// </summary>
+        public void SearchForDbUpdate(string fileName)
+        {
+            _curDBversion = Properties.Settings.Default.CurDBversion;
+            if (!_updateForm.IsDbUpdateAvailable(_curDBversion, out _newDBversion, fileName))
+            {
+                labelProgressBar.Text = string.Empty;
+                return;
+            }
+            _updateForm.UpdateDatabase(_newDBversion);
+        }
+
+        private void CheckBoxCheckToolsUpdateOnStartupCheckedChanged(object sender, EventArgs e)
+        {
+            if (bool.Parse(Properties.Settings.Default.Properties["KontrolovatAktualizaceAplikace"].DefaultValue.ToString()) != checkBoxUpdateToolsOnStartup.Checked)
+                Properties.Settings.Default.AppUpdateChanged = true;
+            Properties.Settings.Default.KontrolovatAktualizaceAplikace = checkBoxUpdateToolsOnStartup.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Obě zaškrtávátka kontroly databáze (stránka POI a aktualizace) drží stejné nastavení
+        /// </summary>
+        private void CheckBoxPoiKontrolaNovejsiVerzeDatabazeClick(object sender, EventArgs e)
+        {
+            checkBoxUpdateDB.Checked = checkBoxPOIKontrolaNovejsiVerzeDatabaze.Checked;
+            Properties.Settings.Default.KontrolovatAktualizaceDatabaze = checkBoxPOIKontrolaNovejsiVerzeDatabaze.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        private void CheckBoxUpdateDBClick(object sender, EventArgs e)
+        {
+            checkBoxPOIKontrolaNovejsiVerzeDatabaze.Checked = checkBoxUpdateDB.Checked;
+            Properties.Settings.Default.KontrolovatAktualizaceDatabaze = checkBoxUpdateDB.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Aktivace radaru zadaným PIN kódem (DETEKTOR)
+        /// </summary>
+        private void ButtonRadarAktivovatClick(object sender, EventArgs e)
+        {
+            new DeviceSettings { Detektor = textBoxPinKodRadar.Text.Trim() }.AktivovatRadar();
+            textBoxPinKodRadar.Clear();
+        }
+
+        /// <summary>
+        /// Aktivace rušičky zadaným PIN kódem (RUSENI)
+        /// </summary>
+        private void ButtonLaserRusickaAktivovatClick(object sender, EventArgs e)
+        {
+            new DeviceSettings { Interference = textBoxPinKodRusickaLaser.Text.Trim() }.AktivovatLaser();
+            textBoxPinKodRusickaLaser.Clear();
         }
         #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using OknoProgramu;
 using Tools.Controllers;
 using Tools.Domain;
 using Tools.Models;

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Tools.Controls
+{
+    /// <summary>
+    /// One page of a MultiPanel.
+    /// </summary>
+    public class MultiPanelPage : Panel
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Tools.Domain
+{
+    /// <summary>
+    /// Region coded in the device serial number.
+    /// </summary>
+    public enum ERegions
+    {
+        UNKNOWN,
+        GE,
+        CZ,
+        SK,
+        HU
+    }
+}

@@ -1,0 +1,13 @@
+namespace Tools.Forms
+{
+    /// <summary>
+    /// Buttons of a ToolsMessageBox.
+    /// </summary>
+    public enum EnumMessageButton
+    {
+        Ok,
+        OkCancel,
+        YesNo,
+        YesNoCancel
+    }
+}

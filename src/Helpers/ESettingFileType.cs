@@ -1,0 +1,11 @@
+namespace Tools.Helpers
+{
+    /// <summary>
+    /// Settings file repaired from a definition.
+    /// </summary>
+    public enum ESettingFileType
+    {
+        RJCFG,
+        CFG
+    }
+}
