@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,26 +15,23 @@ namespace Tools.Tests
 {
     /// <summary>
     /// Lays the sample memory card (stubs/device) where the program reads it: the folder of the
-    /// running executable, which is also made the current directory. Dispose removes the card.
+    /// running executable, which is also made the current directory, and sets the saved language
+    /// as the program's start does. Dispose removes the card and every file written beside it.
     /// </summary>
     public sealed class DeviceCard : IDisposable
     {
-        private static readonly string[] Generated = { "kam2.dat", "kam2.zal", "debug.txt", "log.img" };
-        private readonly List<string> _files = new List<string>();
+        private readonly HashSet<string> _before;
         private readonly string _previousDirectory = Environment.CurrentDirectory;
+        private readonly CultureInfo _previousCulture = Thread.CurrentThread.CurrentUICulture;
 
         public DeviceCard()
         {
             Folder = Path.GetDirectoryName(Application.ExecutablePath);
+            _before = new HashSet<string>(Directory.GetFiles(Folder));
             foreach (var file in Directory.GetFiles(Path.Combine(Repository, "stubs", "device")))
-            {
-                var target = Path.Combine(Folder, Path.GetFileName(file));
-                File.Copy(file, target, true);
-                _files.Add(target);
-            }
-            foreach (var file in Generated)
-                _files.Add(Path.Combine(Folder, file));
+                File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)), true);
             Environment.CurrentDirectory = Folder;
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(Properties.Settings.Default.Lang);
         }
 
         public string Folder { get; }
@@ -55,7 +55,8 @@ namespace Tools.Tests
         public void Dispose()
         {
             Environment.CurrentDirectory = _previousDirectory;
-            foreach (var file in _files)
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = _previousCulture;
+            foreach (var file in Directory.GetFiles(Folder).Where(f => !_before.Contains(f)))
                 File.Delete(file);
         }
     }

@@ -713,9 +713,6 @@ namespace Tools.Controllers
                     if (radekNastaveni[0].Trim() == "POTLAC_MENU")
                         radkyNastaveni[i] = "POTLAC_MENU = " +
                                             PotlacMenu.ToString(CultureInfo.InvariantCulture) + "\n";
-                    if (radekNastaveni[0].Trim() == "FILTR_RYCHLOSTI_AL")
-                        radkyNastaveni[i] = "FILTR_RYCHLOSTI_AL = " +
-                                            SpeedFilterAl.ToString(CultureInfo.InvariantCulture) + "\n";
                     // READ_RADAR_BAND and READ_RADAR_FREQ are shared keys: when DeviceVersion
                     // contains "II" they are written from the Band II and Freq II properties here,
                     // otherwise from the K/Ka and X properties in SaveRadarSettings. If
@@ -733,13 +730,13 @@ namespace Tools.Controllers
                     // The PIN and name are written wrapped in quotes; the load side swaps the
                     // quotes for spaces and trims them away. A null BluetoothPin or
                     // BluetoothDeviceName throws here and is not caught, since only IOException is
-                    // handled.
+                    // handled. The name is padded back to the 16 characters the load trimmed.
                     if (radekNastaveni[0].Trim() == "%BT_PIN")
                         radkyNastaveni[i] = "%BT_PIN = \"" +
                                             BluetoothPin.ToString(CultureInfo.InvariantCulture) + "\"\n";
                     if (radekNastaveni[0].Trim() == "%BT_NAZEV")
                         radkyNastaveni[i] = "%BT_NAZEV = \"" +
-                                            BluetoothDeviceName.ToString(CultureInfo.InvariantCulture) + "\"\n";
+                                            Helpers.ToolsHelper.FillBluetoothName(BluetoothDeviceName) + "\"\n";
                     if (radekNastaveni[0].Trim() == "BLUETOOTH")
                         radkyNastaveni[i] = "BLUETOOTH = " + Bluetooth + "\n";
                 }

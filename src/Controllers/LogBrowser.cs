@@ -105,9 +105,10 @@ namespace Tools.Controllers
                     }
                     catch (ArgumentOutOfRangeException)
                     {
-                        // The inner catch only fixes Position, so the first page is still read by
-                        // GetNextLogs below.
+                        // A log that starts with '?' is empty: it has no pages, and the first page
+                        // is still read by GetNextLogs below.
                         Position = _br.BaseStream.Length - 1;
+                        AllPages = 0;
                     }
                     _br.Close();
                     // The reader is closed first because GetNextLogs opens the same file again
@@ -174,7 +175,7 @@ namespace Tools.Controllers
                                 // goes back two pages.
                                 Sr.BaseStream.Position = Position - DefaultLengthToRead * 2;
                                 Sr.ReadBlock(result, 0, DefaultLengthToRead);
-                                Position = Sr.BaseStream.Position;
+                                Position -= DefaultLengthToRead;
                                 CurrentPage -= 1;
                             }
                         }
@@ -208,7 +209,7 @@ namespace Tools.Controllers
                             result = new char[DefaultLengthToRead];
                             Sr.BaseStream.Position = Position;
                             Sr.ReadBlock(result, 0, result.Length);
-                            Position = Sr.BaseStream.Position;
+                            Position += result.Length;
                             CurrentPage += 1;
                         }
                         else {
@@ -217,7 +218,7 @@ namespace Tools.Controllers
                             result = new char[DivideResidue + DefaultLengthToRead];
                             Sr.BaseStream.Position = Position;
                             Sr.ReadBlock(result, 0, result.Length);
-                            Position = Sr.BaseStream.Position;
+                            Position += result.Length;
                             CurrentPage += 1;
                         }
                     }
@@ -797,9 +798,9 @@ namespace Tools.Controllers
             }
             finally
             {
-                // The shared table is replaced only when the page produced rows, so a page without
-                // events leaves the previous rows in place.
-                if (dt.Rows.Count > 0)
+                // The shared table is replaced when a log is loaded, and on paging only when the
+                // page produced rows, so a page without events leaves the previous rows in place.
+                if (dt.Rows.Count > 0 || !logAlreadyOpened)
                 {
                     _op.logGrid.DataSource = null;
                     _dtLog.Clear();

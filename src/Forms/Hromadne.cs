@@ -279,11 +279,7 @@ namespace Tools.Forms
             resources.GetString("comboBoxTyp.Items6"),
             resources.GetString("comboBoxTyp.Items7"),
             resources.GetString("comboBoxTyp.Items8"),
-            resources.GetString("comboBoxTyp.Items9"),
-            resources.GetString("comboBoxTyp.Items10"),
-            resources.GetString("comboBoxTyp.Items11"),
-            resources.GetString("comboBoxTyp.Items12"),
-            resources.GetString("comboBoxTyp.Items13")});
+            resources.GetString("comboBoxTyp.Items9")});
             this.comboBoxTyp.Name = "comboBoxTyp";
             // 
             // labelTypBodu

@@ -97,7 +97,8 @@ namespace Tools.Forms
                         }
                         // The same reader is reused for a second pass. Once EndOfStream is true
                         // its buffer is empty, so reading resumes from the start of the memory
-                        // copy.
+                        // copy; a byte order mark there is no longer skipped, so it is trimmed
+                        // from the line below.
                         if (reader != null) reader.BaseStream.Position = 0;
 
                         for (var i = 0; i < PocetColumnu; i++)
@@ -116,7 +117,7 @@ namespace Tools.Forms
                             String jedenradek = reader.ReadLine();
                             if (jedenradek != null)
                             {
-                                String line = jedenradek;
+                                String line = jedenradek.TrimStart('\uFEFF');
                                 // A delimiter other than "TAB" must be exactly one character, or
                                 // Convert.ToChar throws.
                                 String[] tempArray; if (delimiter != "TAB") tempArray = line.Split(Convert.ToChar(delimiter)); else tempArray = line.Split('\t');

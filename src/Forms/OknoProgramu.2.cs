@@ -79,6 +79,32 @@ namespace Tools.Forms
                 zobrazovatServsiniBody.Checked = Settings.Default.ZobrazovatServisniBody;
                 zobrazovatPotlaceneFalesneRadary.Checked = Settings.Default.ZobrazovatFakeBody;
                 checkBoxForceRepairDeviceSettings.Checked = Settings.Default.ForceRepairSettings;
+                // The log's type choice as last kept. Every settings value is read before the first
+                // box changes, because each change saves all boxes (SetLogPreferences).
+                var logShow = new Dictionary<CheckBox, bool>
+                {
+                    { checkBoxLogNovyStart, Settings.Default.LogShowNewStart },
+                    { checkBoxLogError, Settings.Default.LogShowErrors },
+                    { checkBoxLogNapetiLogger, Settings.Default.LogShowLoggerVoltage },
+                    { checkBoxLogSoukCesta, Settings.Default.LogShowPrivateTrip },
+                    { checkBoxLogVFirmaware, Settings.Default.LogShowFirmware },
+                    { checkBoxLogSluzCesta, Settings.Default.LogShowBusinessTrip },
+                    { checkBoxLogFrekvence, Settings.Default.LogShowFrequence },
+                    { checkBoxLogPoplachCZ, Settings.Default.LogShowAlarmCZ },
+                    { checkBoxLogPoplachEU, Settings.Default.LogShowAlarmEU },
+                    { checkBoxLogAlarmSK, Settings.Default.LogShowAlarmSK },
+                    { checkBoxLogIdBodu, Settings.Default.LogShowPointId },
+                    { checkBoxLogAverageSpeed, Settings.Default.LogShowAverageSpeed },
+                    { checkBoxLogTempAndVolatage, Settings.Default.LogShowTempAndVoltage },
+                    { checkBoxLogLaser, Settings.Default.LogShowLaser },
+                    { checkBoxLogEndOfTrip, Settings.Default.LogEndTrip },
+                    { checkBoxLogLaserError, Settings.Default.LogLaserError },
+                    { checkBoxLogRadarError, Settings.Default.LogRadarError },
+                    { checkBoxLogServicePoints, Settings.Default.LogShowServiceTypePoint },
+                    { checkBoxLogInfraCamera, Settings.Default.LogShowInfraCamera }
+                };
+                foreach (var box in logShow)
+                    box.Key.Checked = box.Value;
                 ApplyDefaulFilterToPoiEditorAndLogViewer();
 
                 _conMenu.Items.Add(LStrings.AddPointToDb);
@@ -121,7 +147,7 @@ namespace Tools.Forms
                     labelPripojeneModulyGPS.Text = LStrings.PripojModuly;
                     labelTypZarValue.Text = _baseDeviceInfo.DeviceName;
 
-                    _userSettingsModel.LoadUserSettings();
+                    AssignUserSettingsModelToControls();
 
                     labelSerCisloValue.Text =_baseDeviceInfo.Serial.Number;
                     basicSummaryModel = new Models.BasicSummaryModel();
@@ -196,7 +222,7 @@ namespace Tools.Forms
                     if (!AppRules.ShowAngle(Thread.CurrentThread.CurrentCulture))
                     {
                         zobrazovatUhelToolStripMenuItem.Checked = false;
-                        menuStrip1.Items.Remove(zobrazovatUhelToolStripMenuItem);
+                        mapToolStripMenuItem.DropDownItems.Remove(zobrazovatUhelToolStripMenuItem);
                     }
 
                     #endregion
@@ -261,6 +287,8 @@ namespace Tools.Forms
                 return;
             PanelMain.SelectedPage = PanelEditorPOI;
             PanelMainControl.SelectedPage = PanelTlacitkaEditorPoi;
+            // Under Mono the fill column leaves room for hidden columns until the grid is laid out.
+            poiDatabase.PerformLayout();
 
             PrepnoutMenu(false, null, PanelModuleGps);
         }
@@ -327,9 +355,8 @@ namespace Tools.Forms
             Graphics gfx = e.Graphics;
             var rectangle1 = new Rectangle(4, PanelLeveMenu.Height - 110, 160, 112);
 
-            // Valentine logo
-            _radarModuleModel.LoadRadarSettings();
-            if (_radarModuleModel.Radar == (int) ERadarModule.RU4Valentine || _radarModuleModel.Radar == (int) ERadarModule.RUX65Valentine)
+            // Valentine logo (radar type of the device; the radar page's model keeps its unsaved changes)
+            if (_baseDeviceInfo.RadarModule.RadarModuleType == ERadarModule.RU4Valentine || _baseDeviceInfo.RadarModule.RadarModuleType == ERadarModule.RUX65Valentine)
                 gfx.DrawImage(Resources.valentine_one_final, rectangle1);
 
             //Protector logo
@@ -516,9 +543,10 @@ namespace Tools.Forms
         private void AssignUserSettingsModelToControls()
         {
             _userSettingsModel.LoadUserSettings();
+            // Ztlumená první: jezdec hlasitosti stahuje vyšší ztlumenou hlasitost do modelu
+            trackBarMutedVolume.Value = _userSettingsModel.MutedVolume;
             trackBarVolume.Value = _userSettingsModel.Volume;
             checkBoxMute.Checked = _userSettingsModel.MutedVolume != _userSettingsModel.Volume;
-            trackBarMutedVolume.Value = _userSettingsModel.MutedVolume;
             checkBoxGongs.Checked = _userSettingsModel.Gongs;
             checkBoxStartingSound.Checked = _userSettingsModel.StartingSound;
             checkBoxVoiceSignalizations.Checked = _userSettingsModel.VoiceSignalization;
@@ -587,6 +615,9 @@ namespace Tools.Forms
         {
             _laserModuleModel.LoadLaserSettings();
             laserModuleModelBindingSource.DataSource = _laserModuleModel;
+            // Tentýž model znovu načtený: vazba jezdce filtru rychlosti se obnoví sama jen při změně zdroje
+            laserModuleModelBindingSource.ResetBindings(false);
+            checkBoxSpeedFilterAll.Checked = _laserModuleModel.SpeedFilterAl == 0;
             textBoxLaserType.Text = _laserModuleModel.GetJammerType;
             checkBoxDelkaRuseniNeomezene.Checked = _laserModuleModel.InterferenceLength > trackBarInterferenceLength.Maximum;
             if (_laserModuleModel.InterferenceLength <= trackBarInterferenceLength.Maximum)
@@ -647,9 +678,9 @@ namespace Tools.Forms
         {
             // Handlers are detached first so that setting the check boxes below does not fire
             // CheckBoxesEnabledPointsCheckedChanged for each one; they are attached again at the
-            // end of the method.
+            // end of the method. The boxes are cleared, so only the bits set in the file check them.
             foreach (var checkBox in groupBoxPovoleneBody.Controls.Cast<object>().Where(checkBox => checkBox.GetType() == typeof(CheckBox)))
-            { if (checkBox.GetType() == typeof(CheckBox)) (((CheckBox)checkBox)).CheckedChanged -= CheckBoxesEnabledPointsCheckedChanged; }
+            { if (checkBox.GetType() == typeof(CheckBox)) { (((CheckBox)checkBox)).CheckedChanged -= CheckBoxesEnabledPointsCheckedChanged; ((CheckBox)checkBox).Checked = false; } }
 
             _gpsPointsSettingsModel.LoadSettings();
             checkBoxLostSignalGPSAlarm.Checked = _gpsPointsSettingsModel.LostSignalGPSAlarm;
@@ -725,8 +756,8 @@ namespace Tools.Forms
             }
             else
             {
-                // Check boxes in this method are only ever set to true. A clear bit leaves a box
-                // in whatever state it already had.
+                // Check boxes in this method are only ever set to true, after all were cleared
+                // above.
                 checkBoxVideoSurveillance.Checked = true;
 
                 if (rest > 0)

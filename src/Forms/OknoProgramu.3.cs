@@ -694,6 +694,7 @@ namespace Tools.Forms
                     Location = point
                 };
                 okno.ShowDialog();
+                okno.Dispose();
             }
             #endregion
 
@@ -720,6 +721,34 @@ namespace Tools.Forms
                 return;
             poiDatabase.CurrentCell = poiDatabase.Rows[e.RowIndex].Cells[e.ColumnIndex];
             poiDatabase.BeginEdit(true);
+        }
+
+        /// <summary>
+        /// Stisk myši nad tabulkou: Mono mění výběr řádků dřív, než vyvolá CellMouseDown, proto se
+        /// vybrané řádky pro mapu zachytí už tady
+        /// </summary>
+        private void DatabazeMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = poiDatabase.HitTest(e.X, e.Y);
+            DatabazeCellMouseDown(sender, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
+        }
+
+        /// <summary>
+        /// Totéž pro řádky logu zobrazované v mapě
+        /// </summary>
+        private void LogGridMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = logGrid.HitTest(e.X, e.Y);
+            LogGridCellMouseDown(sender, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
+        }
+
+        /// <summary>
+        /// Ikona mapy v řádcích bez hodnoty (Mono nekreslí obrázek sloupce, jen chybový obrázek)
+        /// </summary>
+        private void DatabazeCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == ColumnMapa.Index && e.Value == null)
+                e.Value = ColumnMapa.Image;
         }
 
         private void PanelGeoSizeChanged(object sender, EventArgs e)
@@ -800,7 +829,9 @@ namespace Tools.Forms
 
         private GMapMarker MarkerAt(Point location)
         {
-            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "GpsOverlay");
+            // Every display of points adds a new "GpsOverlay" and only empties the earlier ones, so
+            // the shown markers are in the last one.
+            GMapOverlay overlay = gMapControl.Overlays.LastOrDefault(o => o.Id == "GpsOverlay");
             return overlay == null ? null : overlay.Markers.LastOrDefault(m =>
                 m.Tag is DataGridViewRow && ((DataGridViewRow)m.Tag).DataGridView == poiDatabase &&
                 new Rectangle(m.LocalPosition, m.Size).Contains(location));
@@ -828,7 +859,7 @@ namespace Tools.Forms
             var row = (PtData.GpsRow)((DataRowView)gpsBSource.Current).Row;
             row.sirka = _pointMap.Lat;
             row.delka = _pointMap.Lng;
-            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "GpsOverlay");
+            GMapOverlay overlay = gMapControl.Overlays.LastOrDefault(o => o.Id == "GpsOverlay");
             if (overlay != null)
                 overlay.Markers.Add(new GMapMarkerGoogleGreen(_pointMap, 0, 0)
                 {
@@ -841,13 +872,15 @@ namespace Tools.Forms
         /// </summary>
         private void DeleteFromDatabaseClick(object sender, EventArgs e)
         {
-            GMapOverlay overlay = gMapControl.Overlays.FirstOrDefault(o => o.Id == "GpsOverlay");
+            GMapOverlay overlay = gMapControl.Overlays.LastOrDefault(o => o.Id == "GpsOverlay");
             GMapMarker marker = overlay == null ? null : overlay.Markers.FirstOrDefault(m => m.Position.Equals(_pointMap) && m.Tag is DataGridViewRow);
             if (marker == null)
                 return;
+            // The point is removed from the table: under Mono, Rows.Remove on the bound grid drops
+            // only the grid's row and leaves the point in the database.
             var row = (DataGridViewRow)marker.Tag;
-            if (row.DataGridView == poiDatabase && !row.IsNewRow)
-                poiDatabase.Rows.Remove(row);
+            if (row.DataGridView == poiDatabase && row.DataBoundItem != null)
+                ptData.Gps.Rows.Remove(((DataRowView)row.DataBoundItem).Row);
             overlay.Markers.Remove(marker);
         }
 

@@ -384,6 +384,7 @@ namespace Tools.Forms
             hromadne.Location = point;
             hromadne.TopMost = true;
             hromadne.ShowDialog();
+            hromadne.Dispose();
         }
         private void ApplyDefaulFilterToPoiEditorAndLogViewer()
         {

@@ -40,7 +40,7 @@ namespace Tools.Forms
         {
             if (e.ColumnIndex != ColumnLogMap.Index) { return; }
 
-            if (logGrid.Rows[e.RowIndex].Cells[sIRKADataGridViewTextBoxColumn.Name].Value.ToString() == "Not found" || logGrid.Rows[e.RowIndex].Cells[dELKADataGridViewTextBoxColumn.Name].Value.ToString() == "Not found") { return; }
+            if (logGrid.Rows[e.RowIndex].Cells[sIRKADataGridViewTextBoxColumn.Name].Value.ToString() == LStrings.NotFound || logGrid.Rows[e.RowIndex].Cells[dELKADataGridViewTextBoxColumn.Name].Value.ToString() == LStrings.NotFound) { return; }
 
             try
             {
@@ -53,10 +53,7 @@ namespace Tools.Forms
                     tiskToolStripMenuItem.Enabled = true;
                     foreach (DataGridViewRow r in _rColLog)
                     {
-                        if (r.Cells[1].Value.ToString() != "Not found" && r.Cells[2].Value.ToString() != "Not found")
-                        {
-                            r.Selected = true;
-                        }
+                        r.Selected = r.Cells[1].Value.ToString() != LStrings.NotFound && r.Cells[2].Value.ToString() != LStrings.NotFound;
                     }
                     InitializeGmapControl("logGrid");
 
@@ -246,7 +243,8 @@ namespace Tools.Forms
 
         private void LogGridCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (logGrid.Columns[e.ColumnIndex] != sIRKADataGridViewTextBoxColumn || Convert.ToString(e.Value) != "Not found") { return; }
+            if (e.ColumnIndex == ColumnLogMap.Index) e.Value = ColumnLogMap.Image;
+            if (logGrid.Columns[e.ColumnIndex] != sIRKADataGridViewTextBoxColumn || Convert.ToString(e.Value) != LStrings.NotFound) { return; }
 
             logGrid.Rows[e.RowIndex].DefaultCellStyle = new DataGridViewCellStyle() { ForeColor = Color.Gray };
         }
@@ -329,10 +327,11 @@ namespace Tools.Forms
             foreach (DataGridViewColumn column in poiDatabase.Columns)
             {
                 DataGridViewRow row = (from r in poiDatabase.Rows.Cast<DataGridViewRow>()
-                                       where r.Cells[column.Name].Value.ToString().ToLower().Contains(textBoxSearch.Text.ToLower())
-                                       select r).FirstOrDefault(x => x.Cells[column.Name].Value.ToString().ToLower().Trim().Contains(textBoxSearch.Text.ToLower().Trim()));
+                                       where Convert.ToString(r.Cells[column.Name].Value).ToLower().Contains(textBoxSearch.Text.ToLower())
+                                       select r).FirstOrDefault(x => Convert.ToString(x.Cells[column.Name].Value).ToLower().Trim().Contains(textBoxSearch.Text.ToLower().Trim()));
 
-                if (row != null)
+                // The map column has no values, and a hidden column's cell cannot become current.
+                if (row != null && column.Visible)
                     poiDatabase.CurrentCell = row.Cells[column.Name];
             }
             Cursor = Cursors.Default;

@@ -229,6 +229,8 @@ namespace Tools.Forms
 
         private void UkoncitToolStripMenuItemClick(object sender, EventArgs e)
         {
+            if (CheckNotSavedChanges() == DialogResult.Cancel)
+                return;
             Close();
         }
 
@@ -236,14 +238,16 @@ namespace Tools.Forms
         {
             zobrazovatDat2ToolStripMenuItem.Checked = !zobrazovatDat2ToolStripMenuItem.Checked;
             poiDatabase.Columns[3].Visible = zobrazovatDat2ToolStripMenuItem.Checked;
+            // Mono přepočte šířku vyplňujícího sloupce poznámky až při rozvržení tabulky
+            poiDatabase.PerformLayout();
             Properties.Settings.Default.ZobrazovatDat2 = zobrazovatDat2ToolStripMenuItem.Checked;
             Properties.Settings.Default.Save();
         }
 
         private void ZobrazovatUhelToolStripMenuItemClick(object sender, EventArgs e)
         {
-            zobrazovatUhelToolStripMenuItem.Checked = !zobrazovatUhelToolStripMenuItem.Checked;
             ColumnUhel.Visible = zobrazovatUhelToolStripMenuItem.Checked;
+            poiDatabase.PerformLayout();
             Properties.Settings.Default.ZobrazovatUhel = zobrazovatUhelToolStripMenuItem.Checked;
             Properties.Settings.Default.Save();
         }
@@ -283,8 +287,9 @@ namespace Tools.Forms
                 printPreviewDialog1.Document = document;
                 printPreviewDialog1.ShowDialog(this);
             }
-            catch (System.Drawing.Printing.InvalidPrinterException ex)
+            catch (Exception ex)
             {
+                // Bez tiskárny (InvalidPrinterException) nebo bez tisku prohlížeče se zobrazí chyba
                 ToolsMessageBox.Show(ex.Message, LStrings.Error, EnumMessageIcon.Error, EnumMessageButton.Ok);
             }
         }

@@ -108,7 +108,7 @@ namespace Tools.Forms
       this.textBoxBLuetoothDeviceName.Name = "textBoxBLuetoothDeviceName";
       this.textBoxBLuetoothDeviceName.SkipLiterals = false;
       this.toolTip1.SetToolTip(this.textBoxBLuetoothDeviceName, resources.GetString("textBoxBLuetoothDeviceName.ToolTip"));
-      this.textBoxBLuetoothDeviceName.Leave += new System.EventHandler(this.textBoxBLuetoothDeviceName_Leave);
+      this.textBoxBLuetoothDeviceName.Validated += new System.EventHandler(this.textBoxBLuetoothDeviceName_Leave);
       this.textBoxBLuetoothDeviceName.Validating += new CancelEventHandler(this.textBoxBLuetoothDeviceName_Validating_1);
       // 
       // labelBluetoothNameCaption
@@ -967,7 +967,9 @@ namespace Tools.Forms
       this.toolTip1.SetToolTip(this.logGrid, resources.GetString("logGrid.ToolTip"));
       this.logGrid.CellContentClick += new DataGridViewCellEventHandler(this.LogGridCellContentClick);
       this.logGrid.CellFormatting += new DataGridViewCellFormattingEventHandler(this.LogGridCellFormatting);
-      this.logGrid.CellMouseDown += new DataGridViewCellMouseEventHandler(this.LogGridCellMouseDown);
+      // MouseDown, not CellMouseDown: under Mono the click has already changed the selection
+      // when CellMouseDown is raised.
+      this.logGrid.MouseDown += new MouseEventHandler(this.LogGridMouseDown);
       this.logGrid.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.LogGridColumnHeaderMouseClick);
       this.logGrid.DataError += new DataGridViewDataErrorEventHandler(this.LogGridDataError);
       // 
@@ -977,6 +979,7 @@ namespace Tools.Forms
       resources.ApplyResources(this.cASDataGridViewTextBoxColumn, "cASDataGridViewTextBoxColumn");
       this.cASDataGridViewTextBoxColumn.Name = "cASDataGridViewTextBoxColumn";
       this.cASDataGridViewTextBoxColumn.ReadOnly = true;
+      this.cASDataGridViewTextBoxColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
       // 
       // sIRKADataGridViewTextBoxColumn
       // 

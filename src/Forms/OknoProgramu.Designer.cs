@@ -615,9 +615,13 @@ namespace Tools.Forms
             // 
             // zobrazovatUhelToolStripMenuItem
             // 
+            this.zobrazovatUhelToolStripMenuItem.Checked = true;
+            this.zobrazovatUhelToolStripMenuItem.CheckOnClick = true;
             this.zobrazovatUhelToolStripMenuItem.Name = "zobrazovatUhelToolStripMenuItem";
             resources.ApplyResources(this.zobrazovatUhelToolStripMenuItem, "zobrazovatUhelToolStripMenuItem");
-            this.zobrazovatUhelToolStripMenuItem.Click += new System.EventHandler(this.ZobrazovatUhelToolStripMenuItemClick);
+            // CheckedChanged, not Click: the constructor sets Checked from the settings (and clears
+            // it where the angle is not shown), and the column must follow.
+            this.zobrazovatUhelToolStripMenuItem.CheckedChanged += new System.EventHandler(this.ZobrazovatUhelToolStripMenuItemClick);
             // 
             // zobrazovatServsiniBody
             // 
@@ -1083,8 +1087,8 @@ namespace Tools.Forms
             // 
             // logBSource
             // 
-            this.logBSource.DataMember = "Log";
             this.logBSource.DataSource = this.ptDataBSource;
+            this.logBSource.DataMember = "Log";
             // 
             // ptDataBSource
             // 
@@ -1204,6 +1208,7 @@ namespace Tools.Forms
             this.checkBoxLogTempAndVolatage.Name = "checkBoxLogTempAndVolatage";
             this.toolTip1.SetToolTip(this.checkBoxLogTempAndVolatage, resources.GetString("checkBoxLogTempAndVolatage.ToolTip"));
             this.checkBoxLogTempAndVolatage.UseVisualStyleBackColor = true;
+            this.checkBoxLogTempAndVolatage.CheckStateChanged += new System.EventHandler(this.CheckBoxNapetiLoggerClick);
             // 
             // checkBoxLogFrekvence
             // 
@@ -1405,7 +1410,10 @@ namespace Tools.Forms
             this.poiDatabase.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.databaze_CellEndEdit);
             this.poiDatabase.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DatabazeCellMouseClick);
             this.poiDatabase.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DatabazeCellMouseDoubleClick);
-            this.poiDatabase.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DatabazeCellMouseDown);
+            this.poiDatabase.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DatabazeCellFormatting);
+            // MouseDown, not CellMouseDown: under Mono the click has already changed the selection
+            // when CellMouseDown is raised.
+            this.poiDatabase.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DatabazeMouseDown);
             this.poiDatabase.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DataGridView1CellValidating);
             this.poiDatabase.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.databaze_ColumnHeaderMouseClick);
             this.poiDatabase.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DatabazeDataError);

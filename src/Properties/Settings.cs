@@ -24,12 +24,12 @@ namespace Tools.Properties {
         }
         
         /// <summary>
-        /// Every setting is read before saving: Mono's settings provider writes a setting that was
-        /// never read as an empty value.
+        /// Every setting is set to its own value before saving: Mono's settings provider writes a
+        /// setting that was never set (even one that was read) as an empty value.
         /// </summary>
         public override void Save() {
             foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
-                object value = this[property.Name];
+                this[property.Name] = this[property.Name];
             }
             base.Save();
         }

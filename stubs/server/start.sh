@@ -17,7 +17,7 @@ grep -q 'ftp\.updates\.example' /etc/hosts && grep -q 'www\.updates\.example' /e
 
 rm -rf "$run"
 mkdir -p "$root/logs" "$root/settings"
-cp -r "$here/Release" "$here/Database" "$here/Firmware" "$root/"
+cp -r "$here/Release" "$here/Database" "$here/Firmware" "$here"/*.html "$root/"
 mcs -target:winexe -r:System.Windows.Forms.dll -r:System.Drawing.dll \
 	-out:"$root/Release/Tools_1.1.0.exe" "$here/Release/Tools_1.1.0.cs" > "$run/mcs.log"
 rm "$root/Release/Tools_1.1.0.cs"
