@@ -14,9 +14,8 @@ namespace Tools.Forms
         {
             var version = Assembly.GetExecutingAssembly().GetName().Version;
             var labelName = new Label { Text = LStrings.Protector + version, Font = new Font(Font.FontFamily, 12F, FontStyle.Bold), Location = new Point(12, 15), Size = new Size(296, 25) };
-            var labelVersion = new Label { Text = LStrings.Version + " " + version, Location = new Point(12, 48), Size = new Size(296, 20) };
-            var buttonOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(233, 80), Size = new Size(75, 25) };
-            Controls.AddRange(new Control[] { labelName, labelVersion, buttonOk });
+            var buttonOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(233, 55), Size = new Size(75, 25) };
+            Controls.AddRange(new Control[] { labelName, buttonOk });
             AcceptButton = buttonOk;
             Text = LStrings.VersionInformationCaption;
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -24,7 +23,7 @@ namespace Tools.Forms
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(320, 115);
+            ClientSize = new Size(320, 90);
         }
     }
 }

@@ -516,7 +516,9 @@ namespace Tools.Forms
             gMapControl.Dock = DockStyle.Left;
             gMapControl.Anchor = AnchorStyles.Right;
             gMapControl.Height = PanelGeo.Height;
-            gMapControl.Width = PanelGeo.Width - 50;
+            // The map ends where the right panel begins (wider while measuring), so no marker of the
+            // fitted view lies under the route list.
+            gMapControl.Width = PanelGeo.Width - panelGeoRightWrapper.Width;
             _zoomTrack.Minimum = gMapControl.MinZoom;
             _zoomTrack.Maximum = gMapControl.MaxZoom;
             gMapControl.MinZoom = gMapControl.MapProvider.MinZoom;

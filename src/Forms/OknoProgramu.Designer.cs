@@ -1570,6 +1570,8 @@ namespace Tools.Forms
             this.panelGeoRightWrapper.Controls.Add(this.listBoxRoutes);
             this.panelGeoRightWrapper.Controls.Add(this._zoomTrack);
             this.panelGeoRightWrapper.Name = "panelGeoRightWrapper";
+            // The map is narrowed or widened with the right panel (measuring on or off).
+            this.panelGeoRightWrapper.SizeChanged += new System.EventHandler(this.PanelGeoSizeChanged);
             this.toolTip1.SetToolTip(this.panelGeoRightWrapper, resources.GetString("panelGeoRightWrapper.ToolTip"));
             // 
             // listBoxRoutes
