@@ -1,8 +1,3 @@
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Text;
-using System.Xml.Linq;
 using Tools.Domain;
 using Tools.Helpers;
 
@@ -19,31 +14,17 @@ namespace Tools.Controllers
         private const string DefinitionResource = "Tools.Definitions.CfgSettingsDefinitions.xml";
 
         /// <summary>
-        /// Adds the keys that cfg.txt in the current directory lacks, before its KONEC line, from
-        /// the definition's common section and the sections of the device's version and region,
-        /// and writes the file back; other lines are kept as they are. A missing file is created
-        /// first.
+        /// Adds the keys that cfg.txt in the current directory lacks, before its KONEC line, from the definition's
+        /// common section and the sections of the device's version and region, and writes the file
+        /// back; other lines are kept as they are. A missing file is created first.
         /// </summary>
         /// <param name="region">Region of the device's serial number.</param>
         /// <param name="version">Device's version.</param>
         /// <param name="force">Existing keys marked force="true" get the definition's value.</param>
         public static void RepairCfgSettingsBase(ERegions region, EDeviceVersion version, bool force)
         {
-            if (!File.Exists("cfg.txt"))
-                ToolsHelper.CreateNewCfg();
-
-            IList<string> radky = File.ReadAllLines("cfg.txt", Encoding.Default).ToList();
-
-            using (var stream = typeof(CfgSettingsBase).Assembly.GetManifestResourceStream(DefinitionResource))
-            {
-                foreach (var section in XElement.Load(stream).Elements().Where(s => s.Name == "common" ||
-                    (s.Name == "version" && (string)s.Attribute("id") == version.ToString()) ||
-                    (s.Name == "region" && (string)s.Attribute("id") == region.ToString())))
-                    radky = ToolsHelper.GenerateCfgSettings(section, radky, force);
-            }
-
-            // Every line ends with "\r\n", as in the text that CfgSettings.Clean builds.
-            File.WriteAllText("cfg.txt", string.Concat(radky.Select(r => r + "\r\n")), Encoding.Default);
+            ToolsHelper.RepairSettingsFile("cfg.txt", DefinitionResource, ToolsHelper.CreateNewCfg,
+                ToolsHelper.GenerateCfgSettings, region, version, force);
         }
     }
 }

@@ -183,6 +183,39 @@ namespace Tools.Helpers {
         }
 
         /// <summary>
+        /// Adds the keys that the settings file in the current directory lacks, from the embedded
+        /// definition's common section and the sections of the device's version and region, and
+        /// writes the file back; other lines are kept as they are. A missing file is created first.
+        /// </summary>
+        /// <param name="fileName">Settings file, rjcfg.txt or cfg.txt.</param>
+        /// <param name="definition">Manifest name of the embedded definition.</param>
+        /// <param name="createFile">Creates the missing file.</param>
+        /// <param name="generate">GenerateDeviceSettings or GenerateCfgSettings.</param>
+        /// <param name="region">Region of the device's serial number.</param>
+        /// <param name="version">Device's version.</param>
+        /// <param name="force">Existing keys marked force="true" get the definition's value.</param>
+        internal static void RepairSettingsFile(string fileName, string definition, Action createFile,
+            Func<XElement, IList<string>, bool, IList<string>> generate, ERegions region, EDeviceVersion version, bool force)
+        {
+            if (!File.Exists(fileName))
+                createFile();
+
+            IList<string> radky = File.ReadAllLines(fileName, System.Text.Encoding.Default).ToList();
+
+            using (var stream = typeof(ToolsHelper).Assembly.GetManifestResourceStream(definition))
+            {
+                foreach (var section in XElement.Load(stream).Elements().Where(s => s.Name == "common" ||
+                    (s.Name == "version" && (string)s.Attribute("id") == version.ToString()) ||
+                    (s.Name == "region" && (string)s.Attribute("id") == region.ToString())))
+                    radky = generate(section, radky, force);
+            }
+
+            // Every line ends with "\r\n", as in the text that DeviceSettings.Vycistit and
+            // CfgSettings.Clean build.
+            File.WriteAllText(fileName, string.Concat(radky.Select(r => r + "\r\n")), System.Text.Encoding.Default);
+        }
+
+        /// <summary>
         /// Keeps a KONEC row as the last marker; if none exists it is appended first, then the row
         /// goes in front of it.
         /// </summary>
