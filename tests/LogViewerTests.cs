@@ -31,6 +31,7 @@ namespace Tools.Tests
             {
                 using (var python = Process.Start("python3", $"\"{Path.Combine(DeviceCard.Repository, "stubs", "device", "log.py")}\" \"{log.Path}\""))
                     python.WaitForExit();
+                Assert.False(okno.buttonLogNext.Enabled || okno.buttonLogPrevious.Enabled);
 
                 Answering(_ => Invoke(okno, "ButtonNactiLogClick"), log.Path);
 
@@ -47,7 +48,13 @@ namespace Tools.Tests
 
                 Answering(_ => Invoke(okno, "ButtonBrowseLogClick", okno.buttonLogNext));
                 Assert.Equal("1 / 2", okno.labelLogPaging.Text);
-                Assert.True(Shown(okno).Max(r => r.Item1) < newest.Min(r => r.Item1));
+                var oldest = Shown(okno);
+                Assert.True(oldest.Max(r => r.Item1) < newest.Min(r => r.Item1));
+                Assert.Equal(new DateTime(2026, 1, 5), oldest.Min(r => r.Item1).Date);
+
+                Answering(_ => Invoke(okno, "ButtonBrowseLogClick", okno.buttonLogNext));
+                Assert.Equal("1 / 2", okno.labelLogPaging.Text);
+                Assert.Equal(oldest, Shown(okno));
 
                 Answering(_ => Invoke(okno, "ButtonBrowseLogClick", okno.buttonLogPrevious));
                 Assert.Equal("2 / 2", okno.labelLogPaging.Text);
@@ -83,7 +90,7 @@ namespace Tools.Tests
         }
 
         [Fact]
-        public void HourPlusMovesEveryTimeByAnHour()
+        public void HourShiftMovesEveryTimeAcrossMidnightShownAndOnLoading()
         {
             using (new DeviceCard())
             using (var log = new LogFile())
@@ -91,12 +98,18 @@ namespace Tools.Tests
             {
                 SmallLog(log.Path, 4096);
                 Answering(_ => Invoke(okno, "ButtonNactiLogClick"), log.Path);
-                var before = Shown(okno);
+                var utc = Shown(okno);
 
                 Invoke(okno, "LogHourPlusClick");
-
                 Assert.Equal("1", okno.textBox1.Text);
-                Assert.Equal(before.Select(r => r.Item1.AddHours(1)), Shown(okno).Select(r => r.Item1));
+                Assert.Equal(utc.Select(r => Tuple.Create(r.Item1.AddHours(1), r.Item2, r.Item3)), Shown(okno));
+                Answering(_ => Invoke(okno, "ButtonNactiLogClick"), log.Path);
+                Assert.Equal(utc.Select(r => Tuple.Create(r.Item1.AddHours(1), r.Item2, r.Item3)), Shown(okno));
+
+                Invoke(okno, "LogHourMinusClick");
+                Invoke(okno, "LogHourMinusClick");
+                Answering(_ => Invoke(okno, "ButtonNactiLogClick"), log.Path);
+                Assert.Equal(utc.Select(r => Tuple.Create(r.Item1.AddHours(-1), r.Item2, r.Item3)), Shown(okno));
             }
         }
 
@@ -202,6 +215,7 @@ namespace Tools.Tests
         /// <summary>
         /// A short log of one trip as the device writes it: a start without a fix, voltage, voltage
         /// and temperature, a radar alarm and the end of the trip, then unused space up to size.
+        /// Its two fixes lie half a minute before and after midnight.
         /// </summary>
         private static void SmallLog(string path, int size)
         {
@@ -209,10 +223,10 @@ namespace Tools.Tests
             foreach (var body in new[]
             {
                 "LORRIRIA_Novy start:70,PII,08",
-                "GPRMC,070000.00,A,5006.0000,N,01424.0000,E,27.0,90.0,050126,,,A",
+                "GPRMC,235930.00,A,5006.0000,N,01424.0000,E,27.0,90.0,040126,,,A",
                 "LORRIRIA_VCC,00,00,138",
                 "LORRIRIA_EXT,00,S99,V,8A,T,10",
-                "GPRMC,070100.00,A,5006.5000,N,01425.0000,E,54.0,90.0,050126,,,A",
+                "GPRMC,000030.00,A,5006.5000,N,01425.0000,E,54.0,90.0,050126,,,A",
                 "LORRIRIA_EXT,00,S92,RADAR_CZ,K,1",
                 "LORRIRIA_EXT,00,S85,KONEC"
             })

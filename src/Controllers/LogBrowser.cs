@@ -159,9 +159,11 @@ namespace Tools.Controllers
                         if (logAlreadyOpened)
                         {
                             // Backwards paging keeps Position at the end of the current page, so
-                            // the previous page starts two page lengths back; when that would fall
-                            // below zero, everything from the start of the file up to Position is
-                            // read as page 1.
+                            // the previous page starts two page lengths back. Page 1 holds the
+                            // remainder too and is read from the start of the file: from page 2 up
+                            // to the end of page 1, and at page 1 again up to Position.
+                            if (CurrentPage == 2)
+                                Position -= DefaultLengthToRead;
                             if (Position <= DefaultLengthToRead * 2) {
                                 result = new char[Position];
                                 Sr.BaseStream.Position = 0;
@@ -666,9 +668,8 @@ namespace Tools.Controllers
                                             }
                                             // The RMC date is ddmmyy and is assumed to be in the
                                             // 2000s; the hour offset from textBox1 is added to the
-                                            // hour directly, so a total outside 0–23 throws and
-                                            // the time counts as not found.
-                                            currentDatetime = new DateTime(Convert.ToInt32("20" + a[9].Substring(4, 2)), Convert.ToInt32(a[9].Substring(2, 2)), Convert.ToInt32(a[9].Substring(0, 2)), Convert.ToInt32(a[1].Substring(0, 2)) + Convert.ToInt32(_op.textBox1.Text), Convert.ToInt32(a[1].Substring(2, 2)), Convert.ToInt32(a[1].Substring(4, 2)), DateTimeKind.Utc);
+                                            // time, so it moves the date across midnight too.
+                                            currentDatetime = new DateTime(Convert.ToInt32("20" + a[9].Substring(4, 2)), Convert.ToInt32(a[9].Substring(2, 2)), Convert.ToInt32(a[9].Substring(0, 2)), Convert.ToInt32(a[1].Substring(0, 2)), Convert.ToInt32(a[1].Substring(2, 2)), Convert.ToInt32(a[1].Substring(4, 2)), DateTimeKind.Utc).AddHours(Convert.ToInt32(_op.textBox1.Text));
                                             // RMC speed is in knots; times 1.852 gives km/h, so 10
                                             // knots becomes 19 km/h.
                                             var speed = Math.Round(double.Parse(a[7], CultureInfo.InvariantCulture) * 1.852, 0).ToString(CultureInfo.InvariantCulture) + "km/h";

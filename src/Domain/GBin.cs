@@ -76,9 +76,9 @@ namespace Tools.Domain
                     Longitude = string.Format("{0}", Math.Round(Math.Round(Int32.Parse(logRow[0].Replace("$GBIN", "").Trim(), NumberStyles.HexNumber) / 600000.0, 6), 6));
                     logRow[9] = ToolsHelper.UnStarString(logRow[9]);
                     // Field 8 holds the date as yy at 6, MM at 4 and dd at 2. Field 9 holds the
-                    // time as HH at 2, mm at 4 and ss at 6. Adding timeShift to the hour can push
-                    // it past 23, which throws, so the row is dropped.
-                    var tmpTime = new DateTime(Convert.ToInt32("20" + logRow[8].Substring(6, 2)), Convert.ToInt32(logRow[8].Substring(4, 2)), Convert.ToInt32(logRow[8].Substring(2, 2)), Convert.ToInt32(logRow[9].Substring(2, 2)) + timeShift, Convert.ToInt32(logRow[9].Substring(4, 2)), Convert.ToInt32(logRow[9].Substring(6, 2)), DateTimeKind.Utc);
+                    // time as HH at 2, mm at 4 and ss at 6. timeShift hours are added to the
+                    // time, so the date moves across midnight too.
+                    var tmpTime = new DateTime(Convert.ToInt32("20" + logRow[8].Substring(6, 2)), Convert.ToInt32(logRow[8].Substring(4, 2)), Convert.ToInt32(logRow[8].Substring(2, 2)), Convert.ToInt32(logRow[9].Substring(2, 2)), Convert.ToInt32(logRow[9].Substring(4, 2)), Convert.ToInt32(logRow[9].Substring(6, 2)), DateTimeKind.Utc).AddHours(timeShift);
                     // This round trip through a string only drops sub-second parts. The Kind is
                     // not Utc afterwards, so ToLocalTime treats the value as local time.
                     tmpTime = DateTime.ParseExact(tmpTime.ToString("{0:dd.MM.yyyy HH:mm:ss}"), "{0:dd.MM.yyyy HH:mm:ss}", CultureInfo.CurrentCulture.DateTimeFormat);

@@ -900,6 +900,7 @@ namespace Tools.Forms
             resources.ApplyResources(this.buttonLogPrevious, "buttonLogPrevious");
             this.buttonLogPrevious.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
             this.buttonLogPrevious.Name = "buttonLogPrevious";
+            this.buttonLogPrevious.Enabled = false;
             this.toolTip1.SetToolTip(this.buttonLogPrevious, resources.GetString("buttonLogPrevious.ToolTip"));
             this.buttonLogPrevious.UseVisualStyleBackColor = true;
             this.buttonLogPrevious.Click += new System.EventHandler(this.ButtonBrowseLogClick);
@@ -909,6 +910,7 @@ namespace Tools.Forms
             resources.ApplyResources(this.buttonLogNext, "buttonLogNext");
             this.buttonLogNext.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
             this.buttonLogNext.Name = "buttonLogNext";
+            this.buttonLogNext.Enabled = false;
             this.toolTip1.SetToolTip(this.buttonLogNext, resources.GetString("buttonLogNext.ToolTip"));
             this.buttonLogNext.UseVisualStyleBackColor = true;
             this.buttonLogNext.Click += new System.EventHandler(this.ButtonBrowseLogClick);
