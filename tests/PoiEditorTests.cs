@@ -108,31 +108,48 @@ namespace Tools.Tests
                     okno.Show();
                     // Type names in the program's language, which the window has set.
                     System.IO.File.WriteAllText(csv, string.Join("\r\n",
-                        LStrings.StationarySpeedcamera + ";90;50;;50.083333;14.416667;Národní třída",
-                        LStrings.RedLightcameras + ";180;0;;50,075;14,4375;I. P. Pavlova",
-                        LStrings.UnspecifiedPoints + ";0;0;;49.95;14.35;Zbraslav"), Encoding.UTF8);
-                    Action<Form> choose = dialog =>
-                    {
-                        MainWindowTests.Field<ComboBox>(dialog, "comboBoxCoding").SelectedItem = "UTF-8";
-                        MainWindowTests.Field<ComboBox>(dialog, "comboBoxOddelovac").SelectedItem = ";";
-                        dialog.BeginInvoke((Action)(() =>
-                        {
-                            Call(dialog, "Button1Click");
-                            Call(dialog, "ButtonImportovatPotvrditClick");
-                        }));
-                    };
-                    using (new Dialogs(choose, File(csv), Press("OK")))
-                        Call(okno, "ButtonImportzCsvClick");
+                        LStrings.StationarySpeedcamera + ";90;50;5;50.083333;14.416667;Národní třída",
+                        LStrings.RedLightcameras + ";180;0;13;50,075;14,4375;I. P. Pavlova",
+                        LStrings.UnspecifiedPoints + ";0;0;0;49.95;14.35;Zbraslav"), Encoding.UTF8);
+                    ImportCsv(okno, csv, Press("OK"));
 
                     var gps = MainWindowTests.Field<PtData>(okno, "ptData").Gps;
                     Assert.Equal(new[]
                     {
-                        LStrings.StationarySpeedcamera + "|90|50|13|50.083333|14.416667|Národní třída",
-                        LStrings.RedLightcameras + "|180|0|9|50.075|14.4375|I. P. Pavlova",
-                        LStrings.UnspecifiedPoints + "|0|0|11|49.95|14.35|Zbraslav"
+                        LStrings.StationarySpeedcamera + "|90|50|5|50.083333|14.416667|Národní třída",
+                        LStrings.RedLightcameras + "|180|0|13|50.075|14.4375|I. P. Pavlova",
+                        LStrings.UnspecifiedPoints + "|0|0|0|49.95|14.35|Zbraslav"
                     }, gps.Select(r => string.Join("|", r.typ, r.uhel, r.dat1, r.dat2,
                         r.sirka.ToString(CultureInfo.InvariantCulture), r.delka.ToString(CultureInfo.InvariantCulture), r.popisek)));
                     Assert.True((bool)okno.GetType().GetField("_usrDatImported", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno));
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void CsvRowWithABadCoordinateStopsTheImportAndTheEditorKeepsItsRows()
+        {
+            var csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            try
+            {
+                using (var card = new DeviceCard())
+                using (var okno = OpenEditor(card))
+                {
+                    var grid = MainWindowTests.Field<DataGridView>(okno, "poiDatabase");
+                    var shown = grid.Rows.Count;
+                    System.IO.File.WriteAllText(csv, string.Join("\r\n",
+                        LStrings.OwnGPSpoints + ";0;0;;50.1;14.4;first",
+                        LStrings.OwnGPSpoints + ";0;0;;50,2x;14.5;bad"), Encoding.UTF8);
+                    ImportCsv(okno, csv, Press("OK"));
+                    Assert.Equal(shown + 1, grid.Rows.Count);
+
+                    System.IO.File.WriteAllText(csv, LStrings.OwnGPSpoints + ";0;0;;50.3;14.6;after", Encoding.UTF8);
+                    ImportCsv(okno, csv, Press("OK"));
+                    Assert.Equal(new[] { "first", "after" }, grid.Rows.Cast<DataGridViewRow>().Skip(shown).Select(r => r.Cells["ColumnPopis"].Value));
                 }
             }
             finally
@@ -204,6 +221,28 @@ namespace Tools.Tests
             using (new Dialogs(File(card["kam.dat"])))
                 Call(okno, "ButtonNactiDatabaziClick");
             return okno;
+        }
+
+        /// <summary>
+        /// Imports the CSV file as a user does, choosing UTF-8 and ";" in the import dialog; the
+        /// answers take the dialogs that follow, and a dialog left open is closed.
+        /// </summary>
+        private static void ImportCsv(OknoProgramu okno, string csv, params Action<Form>[] answers)
+        {
+            Action<Form> choose = dialog =>
+            {
+                MainWindowTests.Field<ComboBox>(dialog, "comboBoxCoding").SelectedItem = "UTF-8";
+                MainWindowTests.Field<ComboBox>(dialog, "comboBoxOddelovac").SelectedItem = ";";
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    Call(dialog, "Button1Click");
+                    Call(dialog, "ButtonImportovatPotvrditClick");
+                    if (dialog.Visible)
+                        dialog.Close();
+                }));
+            };
+            using (new Dialogs(new[] { choose, File(csv) }.Concat(answers).ToArray()))
+                Call(okno, "ButtonImportzCsvClick");
         }
 
         private static PtData.GpsRow Point(PtData.GpsDataTable gps, int id)

@@ -208,6 +208,7 @@ namespace Tools.Forms
 
         private void ButtonImportovatPotvrditClick(object sender, EventArgs e)
         {
+            var bindingsourceDg = (BindingSource)_tabulka.DataSource;
             try
             {
                 Cursor = Cursors.WaitCursor;
@@ -228,9 +229,8 @@ namespace Tools.Forms
                 comboTyp.Items.Add(LStrings.VideoSurveillance);
 
                 var dtImport = ((PtData)((BindingSource)_tabulka.DataSource).DataSource).Gps;
-
-                var bindingsourceDg = (BindingSource)_tabulka.DataSource;
-                // The grid is detached while rows are added and is rebound below.
+                // The grid is detached while rows are added and is rebound below, or by the
+                // handler when a row fails.
                 _tabulka.DataSource = null;
 
                 foreach (DataGridViewRow radek in dataGridViewNahled.Rows)
@@ -250,7 +250,8 @@ namespace Tools.Forms
 
                     // Coordinates accept a comma as the decimal separator, e.g. "49,1234" becomes
                     // 49.1234. An unparsable coordinate throws to the outer handler before this
-                    // row is added. That ends the import, and earlier rows stay in the table.
+                    // row is added. That ends the import, and earlier rows stay in the table and
+                    // the grid.
                     var gpsBod = new GpsPoint
                         {
                             Type = stringType,
@@ -316,10 +317,9 @@ namespace Tools.Forms
                     try
                     {
                         decimal umsouble;
-                        // A dat2 given in the file is kept only if it is non-empty, non-numeric
-                        // and not "..."; numeric or missing values are replaced by a default
-                        // derived from the type.
-                        if ((!string.IsNullOrEmpty(gpsBod.Dat2)) && (!Decimal.TryParse(gpsBod.Dat2, out umsouble)) && (gpsBod.Dat2 != "..."))
+                        // A dat2 given in the file is kept if it is a number; an empty, "..." or
+                        // non-numeric value is replaced by a default derived from the type.
+                        if ((!string.IsNullOrEmpty(gpsBod.Dat2)) && (Decimal.TryParse(gpsBod.Dat2, out umsouble)) && (gpsBod.Dat2 != "..."))
                         {
                             novy.dat2 = gpsBod.Dat2;
                         }
@@ -374,6 +374,7 @@ namespace Tools.Forms
             }
             catch (Exception ex)
             {
+                _tabulka.DataSource = bindingsourceDg;
                 MessageBox.Show(ex.ToString());
             }
             finally
