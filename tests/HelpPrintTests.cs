@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using Tools.Controls;
 using Tools.Forms;
@@ -21,10 +23,18 @@ namespace Tools.Tests
             using (new DeviceCard())
             using (var okno = new OknoProgramu())
             {
-                Invoke(okno, "NápovědaKZarizeniClick");
+                // Mono's browser has no engine here and keeps no address, so the addresses it is
+                // handed are recorded in place of its engine.
+                var addresses = new List<string>();
+                var engine = typeof(WebBrowserBase).GetField("webHost", BindingFlags.Instance | BindingFlags.NonPublic);
+                engine.SetValue(MainWindowTests.Field<WebBrowser>(okno, "webBrowser1"), new Navigations(engine.FieldType, addresses).GetTransparentProxy());
 
+                Invoke(okno, "NápovědaKProgramuClick");
+                Invoke(okno, "NápovědaKZarizeniClick");
+                Invoke(okno, "NápovědaKInstalaciToolStripMenuItemClick");
+
+                Assert.Equal(new[] { LStrings.LinkHelpApp, LStrings.LinkHelpDev, LStrings.LinkHelpInst }, addresses);
                 Assert.Same(MainWindowTests.Field<MultiPanelPage>(okno, "PanelWebBrowser"), okno.PanelMain.SelectedPage);
-                // Mono's browser has no engine here: it navigates but shows no page and keeps no Url.
                 Assert.True(MainWindowTests.Field<ToolStripMenuItem>(okno, "tiskToolStripMenuItem").Enabled);
             }
         }
@@ -95,6 +105,34 @@ namespace Tools.Tests
         {
             okno.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(okno, new[] { sender, e ?? EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Stands for the browser's engine: records the address of every navigation and answers
+        /// every other call with a default.
+        /// </summary>
+        private sealed class Navigations : RealProxy
+        {
+            private readonly List<string> _addresses;
+
+            public Navigations(Type type, List<string> addresses) : base(type)
+            {
+                _addresses = addresses;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var method = (MethodInfo)call.MethodBase;
+                object result = null;
+                if (method.Name == "get_Navigation")
+                    result = new Navigations(method.ReturnType, _addresses).GetTransparentProxy();
+                else if (method.Name == "Go")
+                    _addresses.Add((string)call.InArgs[0]);
+                else if (method.ReturnType.IsValueType && method.ReturnType != typeof(void))
+                    result = Activator.CreateInstance(method.ReturnType);
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
         }
 
         /// <summary>

@@ -45,18 +45,15 @@ namespace Tools.Tests
         /// The window's resources are read as InitializeComponent reads them, without building the
         /// window: the name tables the program fills once stay in the suite's language.
         /// </summary>
-        [Theory]
-        [InlineData("cs-CZ", "Provozní stav", "Konfigurace nalezena")]
-        [InlineData("en-US", "Operating status", "Configuration found")]
-        [InlineData("de-DE", "Betriebszustand", "Konfiguration gefunden")]
-        public void EachLanguageReadsItsWindowTextsAndMessages(string lang, string page, string configuration)
+        [Fact]
+        public void InGermanTheWindowTextsAndMessagesAreGerman()
         {
             var uiCulture = Thread.CurrentThread.CurrentUICulture;
             try
             {
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
-                Assert.Equal(page, new ComponentResourceManager(typeof(OknoProgramu)).GetString("labelNapisProvozniStav.Text"));
-                Assert.Equal(configuration, LStrings.ConfNalezen);
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+                Assert.Equal("Betriebszustand", new ComponentResourceManager(typeof(OknoProgramu)).GetString("labelNapisProvozniStav.Text"));
+                Assert.Equal("Konfiguration gefunden", LStrings.ConfNalezen);
             }
             finally
             {

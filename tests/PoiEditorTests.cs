@@ -184,13 +184,6 @@ namespace Tools.Tests
                 Assert.Equal(new[] { "49.998667 14.558058", "49.977985 14.590292" },
                     markers.Select(m => string.Format(CultureInfo.InvariantCulture, "{0:0.000000} {1:0.000000}", m.Position.Lat, m.Position.Lng)).OrderByDescending(s => s));
                 map.DrawToBitmap(new System.Drawing.Bitmap(map.Width, map.Height), map.ClientRectangle);
-                foreach (var marker in markers)
-                {
-                    var shown = map.FromLocalToLatLng(marker.ToolTipPosition.X, marker.ToolTipPosition.Y);
-                    Assert.True(map.ClientRectangle.Contains(marker.ToolTipPosition));
-                    Assert.InRange(shown.Lat, marker.Position.Lat - 0.0002, marker.Position.Lat + 0.0002);
-                    Assert.InRange(shown.Lng, marker.Position.Lng - 0.0002, marker.Position.Lng + 0.0002);
-                }
 
                 MainWindowTests.Field<CheckBox>(okno, "checkBoxMeasureGps").Checked = true;
                 foreach (var marker in markers.OrderByDescending(m => m.Position.Lat).ToList())

@@ -821,11 +821,9 @@ namespace Tools.Forms
                 return;
 
             overlay.Routes.Clear();
-            overlay.Routes.Add(new GMapRoute(route, "PlainMeasureRoute"));
-            double distance = 0;
-            for (int i = 1; i < route.Count; i++)
-                distance += GetDistance(route[i - 1], route[i]);
-            textBoxDistance.Text = distance.ToString("0.000", CultureInfo.InvariantCulture);
+            var measured = new GMapRoute(route, "PlainMeasureRoute");
+            overlay.Routes.Add(measured);
+            textBoxDistance.Text = measured.Distance.ToString("0.000", CultureInfo.InvariantCulture);
             textBoxAzimut.Text = GetBearing(route[route.Count - 2], point);
         }
 
@@ -837,19 +835,6 @@ namespace Tools.Forms
             return overlay == null ? null : overlay.Markers.LastOrDefault(m =>
                 m.Tag is DataGridViewRow && ((DataGridViewRow)m.Tag).DataGridView == poiDatabase &&
                 new Rectangle(m.LocalPosition, m.Size).Contains(location));
-        }
-
-        /// <summary>
-        /// Vzdálenost dvou bodů v kilometrech po hlavní kružnici
-        /// </summary>
-        private static double GetDistance(PointLatLng start, PointLatLng stop)
-        {
-            const double earthRadius = 6371.0;
-            double dLat = (stop.Lat - start.Lat) * Math.PI / 180;
-            double dLng = (stop.Lng - start.Lng) * Math.PI / 180;
-            double a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) +
-                       Math.Cos(start.Lat * Math.PI / 180) * Math.Cos(stop.Lat * Math.PI / 180) * Math.Sin(dLng / 2) * Math.Sin(dLng / 2);
-            return earthRadius * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
         }
 
         /// <summary>
