@@ -142,30 +142,17 @@ namespace Tools.Tests
         {
             var texts = new List<string>();
             var ticks = new Dictionary<Form, int>();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            ModalDialogs.Answer(action, dialog =>
             {
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    // A dialog is left open for a while, so what it does on showing happens.
-                    ticks[dialog] = ticks.TryGetValue(dialog, out var n) ? n + 1 : 1;
-                    if (ticks[dialog] < 4)
-                        continue;
-                    texts.Add(dialog.GetType().DeclaringType?.FullName ?? dialog.GetType().FullName);
-                    texts.Add(dialog.Text);
-                    texts.AddRange(dialog.Controls.Cast<Control>().Select(c => c.Text));
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                // A dialog is left open for a while, so what it does on showing happens.
+                ticks[dialog] = ticks.TryGetValue(dialog, out var n) ? n + 1 : 1;
+                if (ticks[dialog] < 4)
+                    return;
+                texts.Add(dialog.GetType().DeclaringType?.FullName ?? dialog.GetType().FullName);
+                texts.Add(dialog.Text);
+                texts.AddRange(dialog.Controls.Cast<Control>().Select(c => c.Text));
+                dialog.Close();
+            });
             return texts;
         }
     }

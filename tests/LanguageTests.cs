@@ -74,19 +74,12 @@ namespace Tools.Tests
                     var german = MainWindowTests.Field<ToolStripMenuItem>(okno, "toolStripMenuItemGerman");
                     var captions = new List<string>();
                     // The restart question is answered by closing it, so the test host goes on.
-                    var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                    timer.Tick += (s, e) =>
+                    ModalDialogs.Answer(() => okno.GetType().GetMethod("CzechToolStripMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(okno, new object[] { german, System.EventArgs.Empty }), dialog =>
                     {
-                        foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        {
-                            captions.Add(dialog.Text);
-                            dialog.Close();
-                        }
-                    };
-                    timer.Start();
-                    okno.GetType().GetMethod("CzechToolStripMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(okno, new object[] { german, System.EventArgs.Empty });
-                    timer.Dispose();
+                        captions.Add(dialog.Text);
+                        dialog.Close();
+                    });
 
                     Assert.Equal("de-DE", Settings.Default.Lang);
                     Assert.True(german.Checked);

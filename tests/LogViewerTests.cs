@@ -243,28 +243,15 @@ namespace Tools.Tests
         {
             var messages = new List<string>();
             var next = 0;
-            var timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
+            ModalDialogs.Answer(() => action(messages), dialog =>
             {
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    var fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (fileName != null)
-                        fileName.Text = paths[next++];
-                    else
-                        messages.Add(dialog.Text);
-                    dialog.AcceptButton.PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action(messages);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                var fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (fileName != null)
+                    fileName.Text = paths[next++];
+                else
+                    messages.Add(dialog.Text);
+                dialog.AcceptButton.PerformClick();
+            });
             return messages;
         }
 

@@ -271,39 +271,28 @@ static class Driver
         {
             var texts = new List<string>();
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            ModalDialogs.Answer(action, dialog =>
             {
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                if (!dialog.Visible)
+                    return;
+                texts.Add(dialog.Text);
+                texts.AddRange(Descendants(dialog).Select(c => c.Text));
+                // Mono's message box draws its text and keeps it in a field.
+                var message = dialog.GetType().GetField("msgbox_text", flags);
+                if (message != null)
+                    texts.Add((string)message.GetValue(dialog));
+                var fileName = Descendants(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == Resources.DefaultLogName);
+                if (fileName != null)
                 {
-                    texts.Add(dialog.Text);
-                    texts.AddRange(Descendants(dialog).Select(c => c.Text));
-                    // Mono's message box draws its text and keeps it in a field.
-                    var message = dialog.GetType().GetField("msgbox_text", flags);
-                    if (message != null)
-                        texts.Add((string)message.GetValue(dialog));
-                    var fileName = Descendants(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == Resources.DefaultLogName);
-                    if (fileName != null)
-                    {
-                        fileName.Text = Path.GetFullPath(fileName.Text);
-                        ((Button)dialog.AcceptButton).PerformClick();
-                    }
-                    else
-                    {
-                        var buttons = dialog.GetType().GetField("msgbox_buttons", flags)?.GetValue(dialog);
-                        dialog.DialogResult = dialog is UpdateForm || MessageBoxButtons.YesNo.Equals(buttons) ? DialogResult.Yes : DialogResult.OK;
-                    }
+                    fileName.Text = Path.GetFullPath(fileName.Text);
+                    ((Button)dialog.AcceptButton).PerformClick();
                 }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                else
+                {
+                    var buttons = dialog.GetType().GetField("msgbox_buttons", flags)?.GetValue(dialog);
+                    dialog.DialogResult = dialog is UpdateForm || MessageBoxButtons.YesNo.Equals(buttons) ? DialogResult.Yes : DialogResult.OK;
+                }
+            });
             return texts;
         }
 

@@ -256,21 +256,13 @@ namespace Tools.Tests
         private static List<string> Answering(DialogResult answer, Action action)
         {
             var texts = new List<string>();
-            using (var timer = new Timer { Interval = 200 })
+            ModalDialogs.Answer(action, box =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        texts.Add(box.Text);
-                        texts.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
-                        box.DialogResult = answer;
-                    }
-                };
-                timer.Start();
-                action();
-            }
+                texts.Add(box.Text);
+                texts.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                box.DialogResult = answer;
+            });
             return texts;
         }
 
