@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Tools.Domain;
 using Tools.IoC;
 using Xunit;
@@ -23,6 +24,22 @@ namespace Tools.Tests
                 Assert.Equal(ERadarModule.BeltronicsSTiRMEdition, info.RadarModule.RadarModuleType);
                 Assert.Equal(new Version(112, 0), info.Firmware.GpsVersion);
                 Assert.Equal(new Version(14, 0), info.Firmware.SoundVersion);
+            }
+        }
+
+        [Fact]
+        public void BaseDeviceInfoTakesAnEmptyModuleValueForNoModule()
+        {
+            using (var card = new DeviceCard())
+            {
+                File.WriteAllText(card["rjcfg.txt"], File.ReadAllText(card["rjcfg.txt"]).Replace("LASER_MODUL = 1", "LASER_MODUL ="));
+
+                var info = new BaseDeviceInfo();
+
+                Assert.False(info.LaserModule.Connected);
+                Assert.Equal(ERadarModule.BeltronicsSTiRMEdition, info.RadarModule.RadarModuleType);
+                Assert.True(info.GpsModule.GpsConected);
+                Assert.Equal(new Version(112, 0), info.Firmware.GpsVersion);
             }
         }
 

@@ -82,9 +82,8 @@ namespace Tools.IoC
                 {
                     try
                     {
-                        // Splitting on Environment.NewLine means a file with bare line feeds
-                        // yields a single line, and then only the first key can be found.
-                        List<string> lines = sr.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList();
+                        // Lines may end with CR LF or with a bare line feed.
+                        List<string> lines = sr.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).ToList();
                         sr.Close();
                         fileStream.Close();
 
@@ -120,41 +119,39 @@ namespace Tools.IoC
 
                         #region Laser module
 
-                        // Convert.ToByte throws for non-numeric values or values above 255. The
-                        // empty catch then leaves this module and all later ones unset (null).
+                        // A value that is missing, non-numeric or above 255 counts as 0, as a
+                        // missing key does, so every module is set.
                         string laser = lines.FirstOrDefault(r => r.Split('=')[0].Trim().Equals("LASER_MODUL"));
-                        if ( string.IsNullOrEmpty( laser ) )
+                        if ( string.IsNullOrEmpty( laser ) || !byte.TryParse( laser.Split( '=' ).ElementAtOrDefault( 1 ), out byte laserValue ) )
                             LaserModule = new LaserModule( 0 );
                         else
-                            LaserModule = new LaserModule( Convert.ToByte( laser.Split( '=' )[1].Trim() ) );
+                            LaserModule = new LaserModule( laserValue );
                         #endregion
                         #region Radar module
 
-                        // Radar is parsed after laser, so a bad laser value also leaves
-                        // RadarModule null.
                         string radar = lines.FirstOrDefault(r => r.Split('=')[0].Trim().Equals("RADAR"));
-                        if ( string.IsNullOrEmpty( radar ) )
+                        if ( string.IsNullOrEmpty( radar ) || !byte.TryParse( radar.Split( '=' ).ElementAtOrDefault( 1 ), out byte radarValue ) )
                             RadarModule = new RadarModule( 0 );
                         else
-                            RadarModule = new RadarModule( Convert.ToByte( radar.Split( '=' )[1].Trim() ) );
+                            RadarModule = new RadarModule( radarValue );
                         #endregion
                         #region GPS module
 
                         string gps = lines.FirstOrDefault(r => r.Split('=')[0].Trim().Equals("POVOLENI_GPS"));
-                        if ( string.IsNullOrEmpty( gps ) )
+                        if ( string.IsNullOrEmpty( gps ) || !byte.TryParse( gps.Split( '=' ).ElementAtOrDefault( 1 ), out byte gpsValue ) )
                             GpsModule = new GpsModule( 0 );
                         else
-                            GpsModule = new GpsModule( Convert.ToByte( gps.Split( '=' )[1].Trim() ) );
+                            GpsModule = new GpsModule( gpsValue );
                         #endregion
                         #region Firmware module
 
                         // The V1 key feeds the Firmware constructor, where the value 1 marks the
                         // Valentine variant.
                         string firm = lines.FirstOrDefault(r => r.Split('=')[0].Trim().Equals("V1"));
-                        if ( string.IsNullOrEmpty( firm ) )
+                        if ( string.IsNullOrEmpty( firm ) || !byte.TryParse( firm.Split( '=' ).ElementAtOrDefault( 1 ), out byte firmValue ) )
                             Firmware = new Firmware( 0 );
                         else
-                            Firmware = new Firmware( Convert.ToByte( firm.Split( '=' )[1].Trim() ) );
+                            Firmware = new Firmware( firmValue );
                         #endregion
                     }
                     catch (Exception)
