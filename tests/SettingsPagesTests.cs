@@ -84,6 +84,7 @@ namespace Tools.Tests
                     var pasma = Field<Panel>(okno, "panelRadarUserControl").Controls[0];
                     Assert.True(((CheckBox)pasma.Controls.Find("checkBoxK4EnableCR", true)[0]).Checked);
                     Assert.Equal(35, Field<TrackBar>(okno, "trackBarSpeedFilter").Value);
+                    Assert.Equal(LStrings.BeltronicsSTiRPlus, Field<Tools.Models.RadarModuleModel>(okno, "_radarModuleModel").RadarName);
                 }
             }
         }

@@ -191,8 +191,7 @@ namespace Tools.Models
         public bool ShowVoiceSignalizationKKA { get; private set; }
         public bool ShowRadarVoiceSignalization { get; private set; }
         /// <summary>
-        /// This stays null after loading until Radar is set, because loading writes the radar field
-        /// and leaves the name untouched.
+        /// Set by loading and by Radar; null for a radar type that is not in the map.
         /// </summary>
         public string RadarName
         {
@@ -216,6 +215,7 @@ namespace Tools.Models
             DeviceSettings deviceSettings = new DeviceSettings();
             deviceSettings.LoadRadarSettings();
             _radar = deviceSettings.Radar;
+            _radarName = _radarType.FirstOrDefault(t => t.Key == _radar).Value;
             _radarCZ = deviceSettings.RadarCz;
             _radarEU = deviceSettings.RadarEu;
             _radarSK = deviceSettings.RadarSk;
