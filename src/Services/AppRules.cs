@@ -74,17 +74,17 @@ namespace Tools.Services
     }
 
     /// <summary>
-    /// Returns true only when the write-permission demand throws SecurityException; any other
-    /// exception propagates.
+    /// Returns true when a test file cannot be created in the current directory; the file is
+    /// deleted when closed.
     /// </summary>
     public static bool IsSDWriteProtected( )
         {
             try
             {
-                new FileIOPermission(FileIOPermissionAccess.Write, Directory.GetCurrentDirectory() + "test_w").Demand();
+                File.Create(Path.Combine(Directory.GetCurrentDirectory(), "test_w"), 1, FileOptions.DeleteOnClose).Close();
                 return false;
             }
-            catch (SecurityException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is SecurityException)
             {
                 //tady WriteProtect
                 return true;
