@@ -6,5 +6,6 @@ namespace Protector_Tools
     public interface IOknoProgramu
     {
         string PoplachyRadarText { set; }
+        string PoplachyLaserText { set; }
     }
 }

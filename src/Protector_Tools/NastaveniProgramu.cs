@@ -54,8 +54,8 @@ namespace Protector_Tools
                 sw.WriteLine("cestakDatabazi;" + Path.GetDirectoryName(Application.ExecutablePath) + "/kam.dat");
                 sw.WriteLine("curDBversion;0");
                 sw.WriteLine("dbDescription;");
-                sw.WriteLine("zobrazovatDat2;0");
-                sw.WriteLine("zobrazovatServisniBody;0");
+                sw.WriteLine("zobrazovatDat2;false");
+                sw.WriteLine("zobrazovatServisniBody;false");
                 sw.WriteLine("zobrazovatFakeBody;false");
                 sw.WriteLine("lang;cs-CZ");
                 sw.WriteLine("firstStartAfterUpdate;true");
@@ -69,6 +69,9 @@ namespace Protector_Tools
             FileStream fsReader = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/properties.config", FileMode.Open);
             StreamReader srReader = new StreamReader(fsReader, Encoding.Default);
             var data = srReader.ReadToEnd();
+            // Closed before parsing, so a value that fails conversion leaves no file open.
+            srReader.Close();
+            fsReader.Close();
             // Lines are split on '\n' only, so each value keeps the '\r' that WriteLine adds.
             // String values are trimmed for that reason; Boolean and Int32 parsing accept trailing
             // white space.
@@ -153,18 +156,15 @@ namespace Protector_Tools
                 }
             }
 
-            srReader.Close();
-            fsReader.Close();
-
-            // Each missing key is added by rewriting the file as the text read at load plus one
-            // new line, and its default is also set in memory.
+            // Each missing key is added by rewriting the file as the text so far plus one new
+            // line, and its default is also set in memory.
             if (!_foundLocalization)
             {
                 FileStream fs = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/properties.config", FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs, Encoding.Default);
                 Jazyk = "cs-CZ";
+                data += "lang;" + Jazyk + Environment.NewLine;
                 sw.Write(data);
-                sw.WriteLine("lang;" + Jazyk);
                 sw.Close();
                 fs.Close();
                 _foundLocalization = true;
@@ -175,8 +175,8 @@ namespace Protector_Tools
             {
                 FileStream fs = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/properties.config", FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                data += "firstStartAfterUpdate;true" + Environment.NewLine;
                 sw.Write(data);
-                sw.WriteLine("firstStartAfterUpdate;true");
                 sw.Close();
                 fs.Close();
                 FirstStartAfterUpdate = true;
@@ -188,8 +188,8 @@ namespace Protector_Tools
             {
                 FileStream fs = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/properties.config", FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                data += "MapProvider;BingMap" + Environment.NewLine;
                 sw.Write(data);
-                sw.WriteLine("MapProvider;BingMap");
                 sw.Close();
                 fs.Close();
                 _foundMapPrivider = true;
@@ -201,8 +201,8 @@ namespace Protector_Tools
             {
                 FileStream fs = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/properties.config", FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                data += "email;email" + Environment.NewLine;
                 sw.Write(data);
-                sw.WriteLine("email;email");
                 sw.Close();
                 fs.Close();
                 _foundEmail = true;
@@ -299,7 +299,7 @@ namespace Protector_Tools
                     // lines between them.
                     if (allCharsInFile[i] == 13)
                         fileContent = fileContent + Environment.NewLine;
-                    else if (allCharsInFile[i] == 12)
+                    else if (allCharsInFile[i] == 12 || allCharsInFile[i] == -1)
                     {
                         break;
                     }
@@ -381,7 +381,7 @@ namespace Protector_Tools
 
                     if (allCharsInFile[i] == 13)
                         fileContent = fileContent + Environment.NewLine;
-                    else if (allCharsInFile[i] == 12)
+                    else if (allCharsInFile[i] == 12 || allCharsInFile[i] == -1)
                     {
                         break;
                     }
@@ -418,6 +418,8 @@ namespace Protector_Tools
                     }
 
                 }
+
+                oknoProgramu.PoplachyLaserText = laserAlarmsContent;
             }
             catch (Exception ex)
             {
