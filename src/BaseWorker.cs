@@ -55,9 +55,8 @@ namespace Tools
             get { return bwPaused; }
             set
             {
-                bwPaused = value;
-
                 if (value == bwPaused) return;
+                bwPaused = value;
                 DoPause();
             }
         }
