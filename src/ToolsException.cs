@@ -8,7 +8,7 @@ namespace Tools
     /// </summary>
     public class ToolsException : Exception
     {
-        public ToolsException(string message)
+        public ToolsException(string message) : base(message)
         {
             Logger.Log.Error(message);
         }
@@ -16,12 +16,12 @@ namespace Tools
         /// <summary>
         /// The message and stack trace are separated by a blank line in the log.
         /// </summary>
-        public ToolsException(string message, string stackTrace)
+        public ToolsException(string message, string stackTrace) : base(message)
         {
             Logger.Log.Error(message + Environment.NewLine + Environment.NewLine + stackTrace);
         }
 
-        public ToolsException(Exception ex)
+        public ToolsException(Exception ex) : base(ex.Message, ex)
         {
             Logger.Log.Error(ex.Message + Environment.NewLine + Environment.NewLine + ex.StackTrace);
         }
