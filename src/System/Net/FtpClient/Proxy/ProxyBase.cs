@@ -77,10 +77,12 @@ namespace System.Net.FtpClient.Proxy
 			int read = 0;
 
 			// Receive may return fewer bytes than asked for, so each call fills the rest of the
-			// buffer starting at offset read.
+			// buffer starting at offset read; 0 means the proxy closed the connection.
 			while(read != number)
 			{
-				read += Socket.Receive(bytes, read, number - read, SocketFlags.None);
+				int received = Socket.Receive(bytes, read, number - read, SocketFlags.None);
+				if (received == 0) throw new SocketException((int)SocketError.ConnectionReset);
+				read += received;
 			}
 
 			return bytes;
