@@ -81,7 +81,8 @@ namespace Tools.Helpers {
                     var x = (int)input.BaseStream.Length;
                     using (var output = new BinaryWriter(File.Create("kam2.dat")))
                     {
-                        while (i < x)
+                        // A trailing piece shorter than a record is not copied.
+                        while (i + ba.Length <= x)
                         {
                             ba = input.ReadBytes(ba.Length);
                             // Only records with an empty checksum byte are copied; the first
@@ -148,7 +149,8 @@ namespace Tools.Helpers {
                     var featureType = (ESettingsDefinitionType)Enum.Parse(typeof(ESettingsDefinitionType), feature.Attribute("type").Value);
                     var featureName = feature.Attribute("id").Value;
                     var featureValue = feature.Value;
-                    var forceSetting = bool.Parse(feature.Attribute("force").Value);
+                    // A force attribute that is not a valid boolean counts as false.
+                    bool.TryParse(feature.Attribute("force").Value, out bool forceSetting);
                     CheckAndRepairSettingRow(settingsRows, repair, featureType, featureName, featureValue, forceSetting, ESettingFileType.RJCFG);
                 }
             }
@@ -171,7 +173,8 @@ namespace Tools.Helpers {
                     var featureType = (ESettingsDefinitionType)Enum.Parse(typeof(ESettingsDefinitionType), feature.Attribute("type").Value);
                     var featureName = feature.Attribute("id").Value;
                     var featureValue = feature.Value;
-                    var forceSetting = bool.Parse(feature.Attribute("force").Value);
+                    // A force attribute that is not a valid boolean counts as false.
+                    bool.TryParse(feature.Attribute("force").Value, out bool forceSetting);
                     CheckAndRepairSettingRow(settingsRows, repair, featureType, featureName, featureValue, forceSetting, ESettingFileType.CFG);
                 }
             }
