@@ -95,9 +95,12 @@ namespace Tools.Services.GMap.GMap.NET.WindowsForms.GMap.NET.WindowsForms.Marker
                    }
 
                }
-               var brush = new SolidBrush(color);
-               g.FillPolygon(brush, Arrow);
-               g.DrawPolygon(new Pen(Color.Firebrick, 2), Arrow);
+               using (var brush = new SolidBrush(color))
+               using (var pen = new Pen(Color.Firebrick, 2))
+               {
+                   g.FillPolygon(brush, Arrow);
+                   g.DrawPolygon(pen, Arrow);
+               }
            }
 
            g.ResetTransform();
