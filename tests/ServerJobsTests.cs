@@ -132,6 +132,19 @@ static class Driver
                 Settings.Default.CurDBversion = 0;
                 using (var okno = Window("ButtonAktualizaceClick"))
                 {
+                    // A database missing on the server leaves the card's database in place.
+                    var served = UpdateServer.Served + "/Database/kam.dat";
+                    File.Move(served, served + ".away");
+                    try
+                    {
+                        Assert.Contains(string.Format(LStrings.FtpFileNotExist, Serial), Answering(() => Invoke(okno, "FindNewDbVersion")));
+                        Assert.Equal(File.ReadAllBytes(Path.Combine(DeviceCard.Repository, "stubs", "device", "kam.dat")), File.ReadAllBytes(card["kam.dat"]));
+                    }
+                    finally
+                    {
+                        File.Move(served + ".away", served);
+                    }
+
                     var dialogs = Answering(() => Invoke(okno, "FindNewDbVersion"));
 
                     Assert.Contains(LStrings.ConfDatUpdate, dialogs);

@@ -606,6 +606,12 @@ namespace Tools.Forms
 
                     using (_bar = new Bar())
                     {
+                        var fileNameToSave = string.IsNullOrEmpty(fileName) ? "kam.dat" : fileName;
+                        var temiDatPath = Path.GetTempPath() + Guid.NewGuid();
+                        var fileNameTextToSave = string.IsNullOrEmpty(fileName)
+                                                     ? "kam.dat.txt"
+                                                     : fileName + ".txt";
+                        var temiTextPath = Path.GetTempPath() + Guid.NewGuid();
                         try
                         {
                             if (_op.PanelMain.SelectedPage != _op.PanelUpdateTools && _op.PanelMain.SelectedPage != _op.PanelModuleGps)
@@ -618,8 +624,6 @@ namespace Tools.Forms
                             _op.progressBar1.Maximum = Convert.ToInt32(100);
 
                             _ftpClient.TransferProgress += (ChangedProgress);
-                            var fileNameToSave = string.IsNullOrEmpty(fileName) ? "kam.dat" : fileName;
-                            var temiDatPath = Path.GetTempPath() + Guid.NewGuid();
 
                             // právě běžící databáze se zazálohuje
                             if (File.Exists(fileNameToSave))
@@ -645,11 +649,6 @@ namespace Tools.Forms
                             }
 
                             pathToDB += ".txt";
-
-                            var fileNameTextToSave = string.IsNullOrEmpty(fileName)
-                                                         ? "kam.dat.txt"
-                                                         : fileName + ".txt";
-                            var temiTextPath = Path.GetTempPath() + Guid.NewGuid();
 
                             //právě běžící textová databáze se zazálohuje
                             if (File.Exists(fileNameTextToSave))
@@ -704,22 +703,25 @@ namespace Tools.Forms
 
 
                         }
-                        catch (FtpCommandException exc)
+                        catch (FtpCommandException exc) when (exc.CompletionCode == "550")
                         {
                             Logger.Log.Error(exc.Message, exc);
-                            if (exc.CompletionCode == "550")
-                            {
-                                MessageBox.Show(
-                                    string.Format(LStrings.FtpFileNotExist,
-                                                  baseDeviceInfo.Serial.Number));
-                                return false;
-                            }
+                            MessageBox.Show(
+                                string.Format(LStrings.FtpFileNotExist,
+                                              baseDeviceInfo.Serial.Number));
+                            return false;
                         }
                         catch (Exception exc)
                         {
                             Logger.Log.Error(exc.Message,exc);
                             ToolsMessageBox.Show("Error when downloading file. Try again later.", "Error", EnumMessageIcon.Error, EnumMessageButton.Ok);
                             return false;
+                        }
+                        finally
+                        {
+                            // A backup still here means the download failed: the database in use is put back.
+                            if (File.Exists(temiDatPath + ".bck")) { File.Copy(temiDatPath + ".bck", fileNameToSave, true); File.Delete(temiDatPath + ".bck"); }
+                            if (File.Exists(temiTextPath + ".bck")) { File.Copy(temiTextPath + ".bck", fileNameTextToSave, true); File.Delete(temiTextPath + ".bck"); }
                         }
                     }
                 }
