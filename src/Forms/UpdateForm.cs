@@ -289,6 +289,7 @@ namespace Tools.Forms
         public bool IsDbUpdateAvailable(int? curDBversion, out int? newDBversion, string fileName)
         {
             pathToDB = "Database/kam.dat";
+            this.fileName = fileName;
             try
             {
                 _op.labelProgressBar.Text = LStrings.Aktualizuji;
@@ -699,6 +700,7 @@ namespace Tools.Forms
                                 File.Copy(temiTextPath + ".bck", fileNameTextToSave, true);
                                 File.Delete(temiDatPath + ".bck");
                                 File.Delete(temiTextPath + ".bck");
+                                return false;
                             }
 
 
