@@ -89,6 +89,24 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void Radar975PageTicksOnlyTheBandsWhoseBitsAreSet()
+        {
+            using (var card = new DeviceCard())
+            {
+                // RADAR = 1: the 975 band control. RADAR_CZ = 4096 (bit 12, not a band) + K + Kan 2.
+                File.WriteAllLines(card["rjcfg.txt"], Lines(card, "rjcfg.txt")
+                    .Select(r => r.StartsWith("RADAR =") ? "RADAR = 1" : r.StartsWith("RADAR_CZ") ? "RADAR_CZ = 5124" : r));
+                using (var okno = new OknoProgramu())
+                {
+                    Invoke(okno, "ButtonModulRadarClick");
+                    var pasma = Assert.IsType<BandwidthBeltronics975>(Field<Panel>(okno, "panelRadarUserControl").Controls[0]);
+                    Assert.Equal(new[] { "checkBoxKAN2CSR", "checkBoxKCSR" },
+                        pasma.Controls.Find("tabPageCz", true)[0].Controls.OfType<CheckBox>().Where(c => c.Checked).Select(c => c.Name).OrderBy(n => n));
+                }
+            }
+        }
+
+        [Fact]
         public void LaserPageSavesCruiseControlAndUnlimitedInterferenceAndPinActivationWritesRuseni()
         {
             using (var card = new DeviceCard())

@@ -62,12 +62,18 @@ namespace Tools.Forms.RadarModule
         /// <summary>
         /// Decodes each region's bitmask by subtracting powers of two from the highest bit down.
         /// Bits read: 13 X, 11 K1 Narrow, 10 K, 6 Kan 4, 5 Laser, 4 Ka wide, 3 Kan 1, 2 Kan 2, 1
-        /// Kan 3. Bits 12, 9 to 7 and 0 are not read. Example: 1060 = 1024 + 32 + 4 ticks K, Laser
-        /// and Kan 2. A negative value ticks nothing. Boxes are only ever ticked here, so a box
-        /// whose bit is absent keeps its current state.
+        /// Kan 3. Bits 12, 9 to 7, 0 and those above 13 are not read and are cleared first.
+        /// Example: 1060 = 1024 + 32 + 4 ticks K, Laser and Kan 2. A negative value ticks nothing.
+        /// Boxes are only ever ticked here, so a box whose bit is absent keeps its current state.
         /// </summary>
         public void Load975Settings(int radarCr, int radarEu, int radarSk)
         {
+            // A bit that is not read would pass the next lower subtraction and tick that box.
+            const int readBits = (1 << 13) | (1 << 11) | (1 << 10) | (1 << 6) | (1 << 5) | (1 << 4) | (1 << 3) | (1 << 2) | (1 << 1);
+            if (radarCr > 0) radarCr &= readBits;
+            if (radarEu > 0) radarEu &= readBits;
+            if (radarSk > 0) radarSk &= readBits;
+
             #region CZ
 
             int redRadar;
@@ -161,8 +167,7 @@ namespace Tools.Forms.RadarModule
 
             #region Kan 3
 
-            // This is the last bit read, so the remainder is not stored. A leftover bit 0 still
-            // ticks Kan 3: 3 - 2 leaves 1, which is > 0.
+            // This is the last bit read, so the remainder is not stored.
             if ((redRadar = radarCr - (int)Math.Pow(2, 1)) >= 0)
             {
                 if (redRadar > 0) checkBoxKAN3CSR.Checked = true;
