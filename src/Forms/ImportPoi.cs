@@ -64,6 +64,7 @@ namespace Tools.Forms
                         var presoubor = new FileStream(file, FileMode.Open);
                         var buffer = new byte[presoubor.Length];
                         presoubor.Read(buffer, 0, Convert.ToInt32(presoubor.Length));
+                        presoubor.Close();
                         var pameto = new MemoryStream(buffer);
                         StreamReader reader = null;
                         if (coding == "Windows")
@@ -101,6 +102,9 @@ namespace Tools.Forms
                         // from the line below.
                         if (reader != null) reader.BaseStream.Position = 0;
 
+                        // The preview shows only this file.
+                        dataGridViewNahled.Rows.Clear();
+                        dataGridViewNahled.Columns.Clear();
                         for (var i = 0; i < PocetColumnu; i++)
                         {
                             dataGridViewNahled.Columns.Add(new DataGridViewTextBoxColumn());
@@ -148,7 +152,6 @@ namespace Tools.Forms
                             dataGridViewNahled.Rows.Remove(dataGridViewNahled.Rows[0]);
                         }
                         if (reader != null) reader.Close();
-                        presoubor.Close();
 
                         foreach (DataGridViewColumn sloupec in dataGridViewNahled.Columns)
                         {
@@ -350,14 +353,14 @@ namespace Tools.Forms
                     {
                         novy[4] = gpsBod.Latitude;
                         // Latitude outside -90 to 90 becomes 0.
-                        if (Convert.ToInt32(novy[4]) > 90 || Convert.ToInt32(novy[4]) < -90) novy[4] = 00.000000;
+                        if (Convert.ToDouble(novy[4]) > 90 || Convert.ToDouble(novy[4]) < -90) novy[4] = 00.000000;
                     }
                     catch (Exception) { novy[4] = 00.000000; }
                     try
                     {
                         novy[5] = gpsBod.Longitude;
                         // Longitude outside -180 to 180 becomes 0.
-                        if (Convert.ToInt32(novy[5]) > 180 || Convert.ToInt32(novy[5]) < -180) novy[5] = 000.000000;
+                        if (Convert.ToDouble(novy[5]) > 180 || Convert.ToDouble(novy[5]) < -180) novy[5] = 000.000000;
                     }
                     catch { novy[5] = 000.000000; }
                     try
