@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Tools.Controllers;
 using Tools.Forms;
 using Tools.Forms.RadarModule;
 using Tools.Locale;
@@ -177,6 +178,21 @@ namespace Tools.Tests
                     Assert.Equal(0, Field<ComboBox>(okno, "ComboBoxWayType").SelectedIndex);
                     Assert.Equal("5AB 1234", Field<TextBox>(okno, "textBoxSpz").Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void CfgPlateSavedAsReadIsReadBackTheSame()
+        {
+            using (new DeviceCard())
+            {
+                var cfg = new CfgSettings();
+                cfg.LoadCFG();
+                cfg.SaveSPZ();
+
+                var znovu = new CfgSettings();
+                znovu.LoadCFG();
+                Assert.Equal("1AB 2345", znovu.Spz);
             }
         }
 

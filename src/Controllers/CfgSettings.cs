@@ -355,16 +355,13 @@ namespace Tools.Controllers
 								if (value.Contains("RZ:"))
 									value = value.Replace("RZ:", "SPZ:");
 
-								// Spz must be set before this runs. Otherwise the exception is
-								// swallowed and nothing is written.
-								if (Spz.Contains("RZ:"))
-									Spz = Spz.Replace("RZ:", "SPZ:");
-
 								// Only a TEXT line carrying a plate prefix is replaced. Other TEXT
-								// lines keep their value.
+								// lines keep their value. Spz is the bare plate, as LoadCFG reads
+								// it, and is written with the prefix LoadCFG looks for; an unset
+								// plate is written empty.
 								if (value.Contains("SPZ:"))
 								{
-									lines[i] = "TEXT = " + Spz;
+									lines[i] = "TEXT = <SPZ:" + Spz + ">";
 								}
 								break;
 						}

@@ -68,8 +68,7 @@ namespace Tools.Models
             cfgSettings.LoadCFG();
             _isMileageLogEnabled = deviceSettings.MileageLog;
             _wayType = deviceSettings.WayType;
-            // The plate is read back from the config as stored, while saving wraps it in the
-            // "<RZ:...>" form.
+            // The plate comes without its "<SPZ:...>" wrapper, which SaveSPZ adds again.
             _licencePlate = cfgSettings.Spz;
             IsCommitted = true;
         }
@@ -81,9 +80,9 @@ namespace Tools.Models
         public void SaveMileageSettings()
         {
             CfgSettings cfgSettings = new CfgSettings();
-            // Leading spaces are dropped and the plate is wrapped; for example " AB123" is saved
-            // as "<RZ:AB123>". A null plate throws here.
-            cfgSettings.Spz = "<RZ:" + _licencePlate.TrimStart() + ">";
+            // Leading spaces are dropped; for example " AB123" is saved as "<SPZ:AB123>". A null
+            // plate throws here.
+            cfgSettings.Spz = _licencePlate.TrimStart();
             cfgSettings.SaveSPZ();
             DeviceSettings deviceSettings = new DeviceSettings
             {
