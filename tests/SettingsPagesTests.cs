@@ -182,7 +182,7 @@ namespace Tools.Tests
         }
 
         [Fact]
-        public void CfgPlateSavedAsReadIsReadBackTheSame()
+        public void CfgPlateSavedAsReadIsReadBackAndALaterSaveCfgKeepsIt()
         {
             using (new DeviceCard())
             {
@@ -193,6 +193,15 @@ namespace Tools.Tests
                 var znovu = new CfgSettings();
                 znovu.LoadCFG();
                 Assert.Equal("1AB 2345", znovu.Spz);
+                znovu.Spz = "5AB 1234";
+                znovu.SaveSPZ();
+                znovu.PovolZug = true;
+                znovu.SaveCfg();
+
+                var po = new CfgSettings();
+                po.LoadCFG();
+                Assert.Equal("5AB 1234", po.Spz);
+                Assert.True(po.PovolZug);
             }
         }
 

@@ -416,6 +416,8 @@ namespace Tools.Controllers
             }
             catch (Exception)
             { }
+            // Reloads the rows, so a later SaveCfg keeps the points and plate written here.
+            LoadCfg();
         }
 
 	}
