@@ -206,6 +206,19 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void RegistrationWithTheUserSettingsFileGoneShowsTheReadError()
+        {
+            using (var card = new DeviceCard())
+            using (var okno = new OknoProgramu())
+            {
+                File.Delete(card["rjcfg.txt"]);
+                var zpravy = Answering(DialogResult.OK, () => Invoke(okno, "ButtonConfirmEmailClick"));
+                Assert.Contains(LStrings.CantReadFile, zpravy);
+                Assert.Contains(LStrings.RegCustomerAddressIsNotValid, zpravy);
+            }
+        }
+
+        [Fact]
         public void CheckDeviceSettingsButtonAddsTheMissingKeys()
         {
             using (var card = new DeviceCard())

@@ -303,13 +303,13 @@ namespace Tools.Controllers
                 MessageBox.Show(LStrings.CantReadFile);
             }
 
+            // If the read failed, a message was already shown and the properties keep their
+            // previous values.
+            if (radkyNastaveni == null) return;
             // DeviceVersion has to be set before the loop, because READ_RADAR_BAND and
             // READ_RADAR_FREQ are read only when the version contains "II".
             if (string.IsNullOrEmpty(DeviceVersion))
                 LoadDeviceVersion();
-            // If the read failed, a message was already shown and the properties keep their
-            // previous values.
-            if (radkyNastaveni == null) return;
 
             foreach (string radekNastaveni in radkyNastaveni)
             {
