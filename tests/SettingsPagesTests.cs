@@ -10,6 +10,7 @@ using Tools.Controllers;
 using Tools.Forms;
 using Tools.Forms.RadarModule;
 using Tools.Locale;
+using Tools.Models;
 using Xunit;
 
 namespace Tools.Tests
@@ -148,6 +149,10 @@ namespace Tools.Tests
                     Assert.False(Field<CheckBox>(okno, "checkBoxVideoSurveillance").Checked);
                     Assert.True(Field<CheckBox>(okno, "checkBoxUsekoveMereni").Checked);
                     Assert.True(Field<CheckBox>(okno, "checkBoxAllowedLimitsAlarm").Checked);
+                    // Saving the point types alone leaves an alarm change unsaved.
+                    Field<CheckBox>(okno, "checkBoxAllowedLimitsAlarm").Checked = false;
+                    Field<GPSPointsSettingsModel>(okno, "_gpsPointsSettingsModel").SaveEnabledPoints();
+                    Assert.False(Field<GPSPointsSettingsModel>(okno, "_gpsPointsSettingsModel").IsCommitted);
                 }
             }
         }

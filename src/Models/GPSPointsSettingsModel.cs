@@ -134,9 +134,9 @@ namespace Tools.Models
             for (var i = 0; i < cfgSettings.EnabledPoints3.Length; i++)
                 cfgSettings.EnabledPoints3[i] = EnabledPoints3[i];
             cfgSettings.SaveEnabledPoints();
-            // Marks all groups and fields committed, including the alarm fields, which this method
-            // does not save.
-            IsCommitted = true;
+            // Marks only the groups committed; the alarm fields are saved by SaveSettings.
+            EnabledPoints0.IsCommitted = EnabledPoints1.IsCommitted =
+                EnabledPoints2.IsCommitted = EnabledPoints3.IsCommitted = true;
         }
 
         public void SaveSettings()
