@@ -263,6 +263,16 @@ namespace Tools.Tests
                 Invoke(okno, "ButtonUzivatelskeNastaveniClick");
                 Assert.True(Field<CheckBox>(okno, "checkBoxMute").Checked);
                 Assert.Equal(3, Field<TrackBar>(okno, "trackBarMutedVolume").Value);
+
+                // A discarded way type change asks for no factory reset on the next save.
+                Invoke(okno, "ButtonKnihaJizdClick");
+                Field<ComboBox>(okno, "ComboBoxWayType").SelectedIndex = 0;
+                Invoke(okno, "ComboBoxWayTypeSelectionChangeCommitted");
+                Answering(DialogResult.No, () => Invoke(okno, "ButtonProvozniStavClick"));
+                Invoke(okno, "ButtonKnihaJizdClick");
+                Invoke(okno, "ButtonSaveClick");
+                Assert.Contains("SLUZEBNI_CESTA = 1", Lines(card, "rjcfg.txt"));
+                Assert.DoesNotContain("FACTORY_RESET = 1", Lines(card, "rjcfg.txt"));
             }
         }
 

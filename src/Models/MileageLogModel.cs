@@ -70,6 +70,7 @@ namespace Tools.Models
             _wayType = deviceSettings.WayType;
             // The plate comes without its "<SPZ:...>" wrapper, which SaveSPZ adds again.
             _licencePlate = cfgSettings.Spz;
+            _factoryResetToInsert = false;
             IsCommitted = true;
         }
 
