@@ -123,7 +123,7 @@ namespace Tools.Controllers
                 // Each line becomes its split parts. A missing file leaves _configArray null, and
                 // the setters then change only the field.
                 _configArray =
-                    File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt").Select(
+                    File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", Encoding.Default).Select(
                         line => line.Split('=')).Select(configRowSplitted => configRowSplitted).ToList();
                 foreach (var configRow in _configArray)
                 {
@@ -176,7 +176,7 @@ namespace Tools.Controllers
             File.WriteAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt",
                  _configArray.Select(c => c.Length <= 1 || c[0] == "KONEC"
                      ? c[0]
-                     : c[0].Trim() + " = " + c[1].Trim()));
+                     : c[0].Trim() + " = " + c[1].Trim()), Encoding.Default);
             // Reloads so the fields match what was actually written.
             LoadCfg();
         }
