@@ -773,9 +773,9 @@ namespace Tools.Controllers
                 for (int i = 0; i < radkyNastaveni.Length; i++)
                 {
                     string[] radekNastaveni = radkyNastaveni[i].Trim().Split('=');
-                    // Lines that contain "#" anywhere are skipped, so commented-out keys and lines
-                    // with trailing comments are never rewritten.
-                    if (!radkyNastaveni[i].Contains("#") && radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
+                    // Lines that start with "#" are skipped, so commented-out keys are never
+                    // rewritten; lines with trailing comments are.
+                    if (!radkyNastaveni[i].Contains("#") || radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
                     {
                         if (radekNastaveni[0].Trim() == "RADAR_CZ")
                             radkyNastaveni[i] = string.Format("RADAR_CZ = {0}\n",
@@ -859,7 +859,7 @@ namespace Tools.Controllers
                 for (int i = 0; i < radkyNastaveni.Length; i++)
                 {
                     string[] radekNastaveni = radkyNastaveni[i].Trim().Split('=');
-                    if (!radkyNastaveni[i].Contains("#") && radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
+                    if (!radkyNastaveni[i].Contains("#") || radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
                     {
                         if (radekNastaveni[0].Trim() == "HLASENI_RYCHLOSTI")
                         {

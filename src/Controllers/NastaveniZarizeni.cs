@@ -554,10 +554,9 @@ namespace Tools.Controllers
                 for (int i = 0; i < zaznamy.Length; i++)
                 {
                     string[] polRadek = zaznamy[i].Trim().Split('=');
-                    // Skips any line that contains '#' anywhere, not only lines that start with
-                    // it. The second test adds nothing beyond Contains, so a value with a trailing
-                    // comment, such as "RADAR_CZ = 1 # x", is never rewritten.
-                    if (zaznamy[i].Contains("#") || zaznamy[i].Trim().IndexOf("#", StringComparison.Ordinal) == 0) continue;
+                    // Skips only lines that start with '#'; a value with a trailing comment, such
+                    // as "RADAR_CZ = 1 # x", is rewritten.
+                    if (zaznamy[i].Contains("#") && zaznamy[i].Trim().IndexOf("#", StringComparison.Ordinal) == 0) continue;
                     // Česká republika
                     if (polRadek[0].Trim() == "RADAR_CZ")
                     {
