@@ -399,7 +399,7 @@ namespace Tools.Controllers
                 else
                 _configField += configRows[i].Trim() + "\r\n";
             }
-            _configField.Normalize();
+            _configField = _configField.Normalize();
         }
 
         private void WriteFile()

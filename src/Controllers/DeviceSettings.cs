@@ -1214,9 +1214,7 @@ namespace Tools.Controllers
                     _poleNastaveni += radkyNastaveni[i].Trim() + "\r\n";
                 }
             }
-            // Normalize returns a new string and its result is not stored, so _poleNastaveni is
-            // left as it was built above.
-            _poleNastaveni.Normalize();
+            _poleNastaveni = _poleNastaveni.Normalize();
         }
 
         /// <summary>

@@ -965,7 +965,7 @@ namespace Tools.Controllers
                     _poleNastaveni += radkyNastaveni[i].Trim() + "\r\n";
                 }
             }
-            _poleNastaveni.Normalize();
+            _poleNastaveni = _poleNastaveni.Normalize();
         }
 
         /// <summary>
