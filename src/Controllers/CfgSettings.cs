@@ -406,16 +406,12 @@ namespace Tools.Controllers
         {
             // FileMode.Create truncates an existing file, so _configField must already hold the
             // full content.
-            StreamWriter srCfg = new StreamWriter(new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", FileMode.Create), Encoding.Default);
-
-            try
+            // A failed write closes the file and goes to the caller.
+            using (StreamWriter srCfg = new StreamWriter(new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", FileMode.Create), Encoding.Default))
             {
                 srCfg.Write("");
                 srCfg.Write(_configField);
-                srCfg.Close();
             }
-            catch (Exception)
-            { }
             // Reloads the rows, so a later SaveCfg keeps the points and plate written here.
             LoadCfg();
         }

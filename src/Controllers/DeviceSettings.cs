@@ -1226,14 +1226,15 @@ namespace Tools.Controllers
             {
                 // FileMode.Create truncates the file first, so what is written here is the whole
                 // file; _poleNastaveni must hold every line, not just the changed ones.
-                var sw = new StreamWriter(
+                using (var sw = new StreamWriter(
                     new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/rjcfg.txt", FileMode.Create),
-                    Encoding.Default);
-                sw.Write("");
-                // Whatever the last Vycistit call built is written, so Vycistit must run right
-                // before this in every caller.
-                sw.Write(_poleNastaveni); //ulozeni dat
-                sw.Close();
+                    Encoding.Default))
+                {
+                    sw.Write("");
+                    // Whatever the last Vycistit call built is written, so Vycistit must run right
+                    // before this in every caller.
+                    sw.Write(_poleNastaveni); //ulozeni dat
+                }
             }
             catch (IOException)
             {

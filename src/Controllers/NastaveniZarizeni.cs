@@ -977,13 +977,14 @@ namespace Tools.Controllers
             {
                 // FileMode.Create truncates an existing file. If the write then fails, the old
                 // settings are already lost.
-                var file = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/rjcfg.txt", FileMode.Create);
                 // Uses the same ANSI encoding as the readers, so characters outside the code page
                 // do not survive.
-                var sr = new StreamWriter(file, Encoding.Default);
-                sr.Write("");
-                sr.Write(_poleNastaveni);
-                sr.Close();
+                using (var file = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/rjcfg.txt", FileMode.Create))
+                using (var sr = new StreamWriter(file, Encoding.Default))
+                {
+                    sr.Write("");
+                    sr.Write(_poleNastaveni);
+                }
             }
             catch (IOException)
             {
