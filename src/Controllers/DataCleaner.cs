@@ -72,13 +72,12 @@ namespace Tools.Controllers
                 }
                 bw.Flush();
             }
-            catch (Exception except)
+            finally
             {
-                MessageBox.Show(except.ToString());
+                // A failed write goes to the caller, which shows it instead of the success.
+                bw.Close();
+                fs.Close();
             }
-
-            bw.Close();
-            fs.Close();
         }
     }
 }
