@@ -83,7 +83,7 @@ namespace Tools.Controllers
                 if (_configArray != null)
                 {
                     // Stored with the current culture's ToString, and LoadCfg reads it back with
-                    // Convert.ToInt32.
+                    // int.TryParse.
                     string[] configRow = _configArray.FirstOrDefault(c => c[0].Trim() == "UHEL_NAJEZDU_MAX");
                     if (configRow != null)
                         configRow[1] = value.ToString();
@@ -145,12 +145,11 @@ namespace Tools.Controllers
                                 _povolZuz = value == "1";
                                 break;
                             case "UHEL_NAJEZDU_MAX":
-                                // A non-numeric value throws FormatException here. Only
-                                // FileNotFoundException is caught.
-                                _uhelNajezduMax = Convert.ToInt32(value);
+                                // A non-numeric value reads as 0.
+                                int.TryParse(value, out _uhelNajezduMax);
                                 break;
                             case "LOGOVAT_VCC0":
-                                _logovatVcc0 = Convert.ToInt32(value);
+                                int.TryParse(value, out _logovatVcc0);
                                 break;
                         }
                     }
