@@ -120,15 +120,15 @@ namespace Tools.Controllers
         {
             try
             {
-                // Each line becomes its split parts. A missing file leaves _configArray null, and
-                // the setters then change only the field.
+                // Each line becomes its key and the value after the first '='. A missing file
+                // leaves _configArray null, and the setters then change only the field.
                 _configArray =
                     File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", Encoding.Default).Select(
-                        line => line.Split('=')).Select(configRowSplitted => configRowSplitted).ToList();
+                        line => line.Split(new[] { '=' }, 2)).Select(configRowSplitted => configRowSplitted).ToList();
                 foreach (var configRow in _configArray)
                 {
-                    // Only lines with exactly one '=' are read. Comments, blank lines and the
-                    // marker fall through here.
+                    // Only lines with an '=' are read. Comments, blank lines and the marker fall
+                    // through here.
                     if (configRow.Length == 2)
                     {
                         var key = configRow[0].Trim();
