@@ -6,9 +6,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Tools.Controllers;
 using Tools.Forms;
 using Tools.Forms.RadarModule;
 using Tools.Locale;
+using Tools.Models;
 using Xunit;
 
 namespace Tools.Tests
@@ -166,6 +168,10 @@ namespace Tools.Tests
                     Assert.False(Field<CheckBox>(okno, "checkBoxVideoSurveillance").Checked);
                     Assert.True(Field<CheckBox>(okno, "checkBoxUsekoveMereni").Checked);
                     Assert.True(Field<CheckBox>(okno, "checkBoxAllowedLimitsAlarm").Checked);
+                    // Saving the point types alone leaves an alarm change unsaved.
+                    Field<CheckBox>(okno, "checkBoxAllowedLimitsAlarm").Checked = false;
+                    Field<GPSPointsSettingsModel>(okno, "_gpsPointsSettingsModel").SaveEnabledPoints();
+                    Assert.False(Field<GPSPointsSettingsModel>(okno, "_gpsPointsSettingsModel").IsCommitted);
                 }
             }
         }
@@ -196,6 +202,43 @@ namespace Tools.Tests
                     Assert.Equal(0, Field<ComboBox>(okno, "ComboBoxWayType").SelectedIndex);
                     Assert.Equal("5AB 1234", Field<TextBox>(okno, "textBoxSpz").Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void CfgPlateSavedAsReadIsReadBackAndALaterSaveCfgKeepsIt()
+        {
+            using (new DeviceCard())
+            {
+                var cfg = new CfgSettings();
+                cfg.LoadCFG();
+                cfg.SaveSPZ();
+
+                var znovu = new CfgSettings();
+                znovu.LoadCFG();
+                Assert.Equal("1AB 2345", znovu.Spz);
+                znovu.Spz = "5AB 1234";
+                znovu.SaveSPZ();
+                znovu.PovolZug = true;
+                znovu.SaveCfg();
+
+                var po = new CfgSettings();
+                po.LoadCFG();
+                Assert.Equal("5AB 1234", po.Spz);
+                Assert.True(po.PovolZug);
+            }
+        }
+
+        [Fact]
+        public void RegistrationWithTheUserSettingsFileGoneShowsTheReadError()
+        {
+            using (var card = new DeviceCard())
+            using (var okno = new OknoProgramu())
+            {
+                File.Delete(card["rjcfg.txt"]);
+                var zpravy = Answering(DialogResult.OK, () => Invoke(okno, "ButtonConfirmEmailClick"));
+                Assert.Contains(LStrings.CantReadFile, zpravy);
+                Assert.Contains(LStrings.RegCustomerAddressIsNotValid, zpravy);
             }
         }
 
@@ -239,6 +282,16 @@ namespace Tools.Tests
                 Invoke(okno, "ButtonUzivatelskeNastaveniClick");
                 Assert.True(Field<CheckBox>(okno, "checkBoxMute").Checked);
                 Assert.Equal(3, Field<TrackBar>(okno, "trackBarMutedVolume").Value);
+
+                // A discarded way type change asks for no factory reset on the next save.
+                Invoke(okno, "ButtonKnihaJizdClick");
+                Field<ComboBox>(okno, "ComboBoxWayType").SelectedIndex = 0;
+                Invoke(okno, "ComboBoxWayTypeSelectionChangeCommitted");
+                Answering(DialogResult.No, () => Invoke(okno, "ButtonProvozniStavClick"));
+                Invoke(okno, "ButtonKnihaJizdClick");
+                Invoke(okno, "ButtonSaveClick");
+                Assert.Contains("SLUZEBNI_CESTA = 1", Lines(card, "rjcfg.txt"));
+                Assert.DoesNotContain("FACTORY_RESET = 1", Lines(card, "rjcfg.txt"));
             }
         }
 

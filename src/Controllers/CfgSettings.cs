@@ -83,7 +83,7 @@ namespace Tools.Controllers
                 if (_configArray != null)
                 {
                     // Stored with the current culture's ToString, and LoadCfg reads it back with
-                    // Convert.ToInt32.
+                    // int.TryParse.
                     string[] configRow = _configArray.FirstOrDefault(c => c[0].Trim() == "UHEL_NAJEZDU_MAX");
                     if (configRow != null)
                         configRow[1] = value.ToString();
@@ -120,15 +120,15 @@ namespace Tools.Controllers
         {
             try
             {
-                // Each line becomes its split parts. A missing file leaves _configArray null, and
-                // the setters then change only the field.
+                // Each line becomes its key and the value after the first '='. A missing file
+                // leaves _configArray null, and the setters then change only the field.
                 _configArray =
-                    File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt").Select(
-                        line => line.Split('=')).Select(configRowSplitted => configRowSplitted).ToList();
+                    File.ReadAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", Encoding.Default).Select(
+                        line => line.Split(new[] { '=' }, 2)).Select(configRowSplitted => configRowSplitted).ToList();
                 foreach (var configRow in _configArray)
                 {
-                    // Only lines with exactly one '=' are read. Comments, blank lines and the
-                    // marker fall through here.
+                    // Only lines with an '=' are read. Comments, blank lines and the marker fall
+                    // through here.
                     if (configRow.Length == 2)
                     {
                         var key = configRow[0].Trim();
@@ -145,12 +145,11 @@ namespace Tools.Controllers
                                 _povolZuz = value == "1";
                                 break;
                             case "UHEL_NAJEZDU_MAX":
-                                // A non-numeric value throws FormatException here. Only
-                                // FileNotFoundException is caught.
-                                _uhelNajezduMax = Convert.ToInt32(value);
+                                // A non-numeric value reads as 0.
+                                int.TryParse(value, out _uhelNajezduMax);
                                 break;
                             case "LOGOVAT_VCC0":
-                                _logovatVcc0 = Convert.ToInt32(value);
+                                int.TryParse(value, out _logovatVcc0);
                                 break;
                         }
                     }
@@ -176,7 +175,7 @@ namespace Tools.Controllers
             File.WriteAllLines(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt",
                  _configArray.Select(c => c.Length <= 1 || c[0] == "KONEC"
                      ? c[0]
-                     : c[0].Trim() + " = " + c[1].Trim()));
+                     : c[0].Trim() + " = " + c[1].Trim()), Encoding.Default);
             // Reloads so the fields match what was actually written.
             LoadCfg();
         }
@@ -355,16 +354,13 @@ namespace Tools.Controllers
 								if (value.Contains("RZ:"))
 									value = value.Replace("RZ:", "SPZ:");
 
-								// Spz must be set before this runs. Otherwise the exception is
-								// swallowed and nothing is written.
-								if (Spz.Contains("RZ:"))
-									Spz = Spz.Replace("RZ:", "SPZ:");
-
 								// Only a TEXT line carrying a plate prefix is replaced. Other TEXT
-								// lines keep their value.
+								// lines keep their value. Spz is the bare plate, as LoadCFG reads
+								// it, and is written with the prefix LoadCFG looks for; an unset
+								// plate is written empty.
 								if (value.Contains("SPZ:"))
 								{
-									lines[i] = "TEXT = " + Spz;
+									lines[i] = "TEXT = <SPZ:" + Spz + ">";
 								}
 								break;
 						}
@@ -402,23 +398,21 @@ namespace Tools.Controllers
                 else
                 _configField += configRows[i].Trim() + "\r\n";
             }
-            _configField.Normalize();
+            _configField = _configField.Normalize();
         }
 
         private void WriteFile()
         {
             // FileMode.Create truncates an existing file, so _configField must already hold the
             // full content.
-            StreamWriter srCfg = new StreamWriter(new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", FileMode.Create), Encoding.Default);
-
-            try
+            // A failed write closes the file and goes to the caller.
+            using (StreamWriter srCfg = new StreamWriter(new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + @"/cfg.txt", FileMode.Create), Encoding.Default))
             {
                 srCfg.Write("");
                 srCfg.Write(_configField);
-                srCfg.Close();
             }
-            catch (Exception)
-            { }
+            // Reloads the rows, so a later SaveCfg keeps the points and plate written here.
+            LoadCfg();
         }
 
 	}

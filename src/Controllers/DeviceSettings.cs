@@ -303,13 +303,13 @@ namespace Tools.Controllers
                 MessageBox.Show(LStrings.CantReadFile);
             }
 
+            // If the read failed, a message was already shown and the properties keep their
+            // previous values.
+            if (radkyNastaveni == null) return;
             // DeviceVersion has to be set before the loop, because READ_RADAR_BAND and
             // READ_RADAR_FREQ are read only when the version contains "II".
             if (string.IsNullOrEmpty(DeviceVersion))
                 LoadDeviceVersion();
-            // If the read failed, a message was already shown and the properties keep their
-            // previous values.
-            if (radkyNastaveni == null) return;
 
             foreach (string radekNastaveni in radkyNastaveni)
             {
@@ -773,9 +773,9 @@ namespace Tools.Controllers
                 for (int i = 0; i < radkyNastaveni.Length; i++)
                 {
                     string[] radekNastaveni = radkyNastaveni[i].Trim().Split('=');
-                    // Lines that contain "#" anywhere are skipped, so commented-out keys and lines
-                    // with trailing comments are never rewritten.
-                    if (!radkyNastaveni[i].Contains("#") && radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
+                    // Lines that start with "#" are skipped, so commented-out keys are never
+                    // rewritten; lines with trailing comments are.
+                    if (!radkyNastaveni[i].Contains("#") || radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
                     {
                         if (radekNastaveni[0].Trim() == "RADAR_CZ")
                             radkyNastaveni[i] = string.Format("RADAR_CZ = {0}\n",
@@ -859,7 +859,7 @@ namespace Tools.Controllers
                 for (int i = 0; i < radkyNastaveni.Length; i++)
                 {
                     string[] radekNastaveni = radkyNastaveni[i].Trim().Split('=');
-                    if (!radkyNastaveni[i].Contains("#") && radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
+                    if (!radkyNastaveni[i].Contains("#") || radkyNastaveni[i].Trim().IndexOf("#", StringComparison.Ordinal) != 0)
                     {
                         if (radekNastaveni[0].Trim() == "HLASENI_RYCHLOSTI")
                         {
@@ -1214,9 +1214,7 @@ namespace Tools.Controllers
                     _poleNastaveni += radkyNastaveni[i].Trim() + "\r\n";
                 }
             }
-            // Normalize returns a new string and its result is not stored, so _poleNastaveni is
-            // left as it was built above.
-            _poleNastaveni.Normalize();
+            _poleNastaveni = _poleNastaveni.Normalize();
         }
 
         /// <summary>
@@ -1228,14 +1226,15 @@ namespace Tools.Controllers
             {
                 // FileMode.Create truncates the file first, so what is written here is the whole
                 // file; _poleNastaveni must hold every line, not just the changed ones.
-                var sw = new StreamWriter(
+                using (var sw = new StreamWriter(
                     new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/rjcfg.txt", FileMode.Create),
-                    Encoding.Default);
-                sw.Write("");
-                // Whatever the last Vycistit call built is written, so Vycistit must run right
-                // before this in every caller.
-                sw.Write(_poleNastaveni); //ulozeni dat
-                sw.Close();
+                    Encoding.Default))
+                {
+                    sw.Write("");
+                    // Whatever the last Vycistit call built is written, so Vycistit must run right
+                    // before this in every caller.
+                    sw.Write(_poleNastaveni); //ulozeni dat
+                }
             }
             catch (IOException)
             {

@@ -554,10 +554,9 @@ namespace Tools.Controllers
                 for (int i = 0; i < zaznamy.Length; i++)
                 {
                     string[] polRadek = zaznamy[i].Trim().Split('=');
-                    // Skips any line that contains '#' anywhere, not only lines that start with
-                    // it. The second test adds nothing beyond Contains, so a value with a trailing
-                    // comment, such as "RADAR_CZ = 1 # x", is never rewritten.
-                    if (zaznamy[i].Contains("#") || zaznamy[i].Trim().IndexOf("#", StringComparison.Ordinal) == 0) continue;
+                    // Skips only lines that start with '#'; a value with a trailing comment, such
+                    // as "RADAR_CZ = 1 # x", is rewritten.
+                    if (zaznamy[i].Contains("#") && zaznamy[i].Trim().IndexOf("#", StringComparison.Ordinal) == 0) continue;
                     // Česká republika
                     if (polRadek[0].Trim() == "RADAR_CZ")
                     {
@@ -966,7 +965,7 @@ namespace Tools.Controllers
                     _poleNastaveni += radkyNastaveni[i].Trim() + "\r\n";
                 }
             }
-            _poleNastaveni.Normalize();
+            _poleNastaveni = _poleNastaveni.Normalize();
         }
 
         /// <summary>
@@ -978,13 +977,14 @@ namespace Tools.Controllers
             {
                 // FileMode.Create truncates an existing file. If the write then fails, the old
                 // settings are already lost.
-                var file = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/rjcfg.txt", FileMode.Create);
                 // Uses the same ANSI encoding as the readers, so characters outside the code page
                 // do not survive.
-                var sr = new StreamWriter(file, Encoding.Default);
-                sr.Write("");
-                sr.Write(_poleNastaveni);
-                sr.Close();
+                using (var file = new FileStream(Path.GetDirectoryName(Application.ExecutablePath) + "/rjcfg.txt", FileMode.Create))
+                using (var sr = new StreamWriter(file, Encoding.Default))
+                {
+                    sr.Write("");
+                    sr.Write(_poleNastaveni);
+                }
             }
             catch (IOException)
             {
