@@ -151,9 +151,9 @@ namespace Tools.Controllers
                                 br.BaseStream.Position = br.BaseStream.Position - 1;
                             }
 
-                            // Types with no case here, or whose case assigns no type, leave
-                            // typ.SelectedItem as it was set by the previous record, so such a
-                            // record takes on the previous record's type and is added under it.
+                            // Each record starts with no type, so types with no case here, or
+                            // whose case assigns no type, stay without one and are skipped below.
+                            typ.SelectedItem = null;
                             switch (kodTypu)
                             {
                                 // Never reached, because type 0 ends the loop above.
@@ -244,7 +244,7 @@ namespace Tools.Controllers
                                     break;
                             }
 
-                            // SelectedItem can only be null before any record has set a type.
+                            // SelectedItem is null for a type that has no name in the editor.
                             if (typ.SelectedItem == null)
                                 skip = true;
 
@@ -361,9 +361,9 @@ namespace Tools.Controllers
             catch (EndOfStreamException)
             {
                 bar.Value = 0;
-                // On a truncated file the second-to-last grid row is removed, which assumes the
-                // grid shows a new-row line at the end.
-                tabulka.Rows.Remove(tabulka.Rows[tabulka.Rows.Count - 2]);
+                // On a truncated file the cut-off last record is not loaded, and the grid shows the
+                // complete records read before it.
+                tabulka.DataSource = bs;
                 tabulka.Sort(tabulka.Columns["ColumnID"], ListSortDirection.Ascending);
             }
             catch (ConstraintException)
