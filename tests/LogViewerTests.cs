@@ -40,7 +40,8 @@ namespace Tools.Tests
                 Assert.True(newest.Count > 1000);
                 var last = okno.logGrid.Rows[0];
                 Assert.Equal(LStrings.LEndOfTrip, last.Cells["NazevLogColumn"].Value);
-                Assert.Equal(new DateTime(2026, 5, 10, 4, 52, 48, DateTimeKind.Utc).ToLocalTime(), last.Cells["cASDataGridViewTextBoxColumn"].Value);
+                // The fix's own time, UTC, whatever the machine's time zone.
+                Assert.Equal(new DateTime(2026, 5, 10, 4, 52, 48), last.Cells["cASDataGridViewTextBoxColumn"].Value);
                 Assert.Equal($"{49.9133}", last.Cells["sIRKADataGridViewTextBoxColumn"].Value);
                 Assert.Equal($"{14.7064}", last.Cells["dELKADataGridViewTextBoxColumn"].Value);
                 Assert.Equal(11d, last.Cells["sPEEDDataGridViewTextBoxColumn"].Value);

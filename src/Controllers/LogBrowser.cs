@@ -770,10 +770,9 @@ namespace Tools.Controllers
                         // to parse, so the round trip keeps whole seconds and drops the fractional
                         // part.
                         date = DateTime.ParseExact(date.ToString("{0:dd.MM.yyyy HH:mm:ss}"), "{0:dd.MM.yyyy HH:mm:ss}", CultureInfo.CurrentCulture.DateTimeFormat);
-                        // The fix time is made as UTC with the user's hour offset already added,
-                        // and ToLocalTime then converts it by the machine's time zone as well.
-                        DateTime utcDate = date.ToLocalTime();
-                        row[4] = utcDate;
+                        // The fix time is UTC with the user's hour offset added; the machine's
+                        // time zone does not move it again.
+                        row[4] = date;
                         row[6] = latitude;
                         row[7] = longitude;
 

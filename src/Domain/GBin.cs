@@ -79,10 +79,10 @@ namespace Tools.Domain
                     // time as HH at 2, mm at 4 and ss at 6. timeShift hours are added to the
                     // time, so the date moves across midnight too.
                     var tmpTime = new DateTime(Convert.ToInt32("20" + logRow[8].Substring(6, 2)), Convert.ToInt32(logRow[8].Substring(4, 2)), Convert.ToInt32(logRow[8].Substring(2, 2)), Convert.ToInt32(logRow[9].Substring(2, 2)), Convert.ToInt32(logRow[9].Substring(4, 2)), Convert.ToInt32(logRow[9].Substring(6, 2)), DateTimeKind.Utc).AddHours(timeShift);
-                    // This round trip through a string only drops sub-second parts. The Kind is
-                    // not Utc afterwards, so ToLocalTime treats the value as local time.
+                    // This round trip through a string only drops sub-second parts. The time
+                    // stays UTC with the shift added, as the log browser shows RMC times.
                     tmpTime = DateTime.ParseExact(tmpTime.ToString("{0:dd.MM.yyyy HH:mm:ss}"), "{0:dd.MM.yyyy HH:mm:ss}", CultureInfo.CurrentCulture.DateTimeFormat);
-                    TimeString = tmpTime.ToLocalTime();
+                    TimeString = tmpTime;
                 }
             }
             catch (ArgumentOutOfRangeException )
