@@ -60,6 +60,15 @@ namespace Tools.Tests
                 Answering(_ => Invoke(okno, "ButtonBrowseLogClick", okno.buttonLogPrevious));
                 Assert.Equal("2 / 2", okno.labelLogPaging.Text);
                 Assert.Equal(newest, Shown(okno));
+
+                // The same log without its unused area has as many pages.
+                var data = File.ReadAllBytes(log.Path);
+                File.WriteAllBytes(log.Path, data.Take(Array.IndexOf(data, (byte)'?')).ToArray());
+                using (var again = Window())
+                {
+                    Answering(_ => Invoke(again, "ButtonNactiLogClick"), log.Path);
+                    Assert.Equal("2 / 2", again.labelLogPaging.Text);
+                }
             }
         }
 

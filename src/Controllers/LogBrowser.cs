@@ -98,9 +98,10 @@ namespace Tools.Controllers
                         else
                         {
                             // No '?' was found, so the whole file is data and reading starts from
-                            // its last byte.
+                            // its last byte; the pages are counted as above.
                             FirstDataPosition = _br.BaseStream.Length - 1;
                             Position = FirstDataPosition;
+                            AllPages = Convert.ToInt32(Position / DefaultLengthToRead);
                         }
                     }
                     catch (ArgumentOutOfRangeException)
