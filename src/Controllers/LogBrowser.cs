@@ -251,7 +251,7 @@ namespace Tools.Controllers
                         // first record, which can start partway through a record.
                         if (!radky[y].StartsWith("$")) {
                             if (y == radky.Length - 1)
-                                y--;
+                                continue;
                             if (y == 0)
                                 continue;
                         }
