@@ -76,9 +76,9 @@ namespace Tools.Controllers
                             }
                             catch (Exception)
                             {
-                                // The first unreadable line stops note parsing, and later lines
-                                // are ignored.
-                                break;
+                                // An unreadable line, such as one whose id is no number, is
+                                // skipped, and parsing goes on with the next line.
+                                continue;
                             }
                         }
 
@@ -146,10 +146,9 @@ namespace Tools.Controllers
                             // bytes long. Since the && short-circuits, the byte is only read and
                             // rewound when the type is 132.
                             if (kodTypu == 132 && br.ReadByte() == 162)
-                            {
                                 skip = true;
+                            if (kodTypu == 132)
                                 br.BaseStream.Position = br.BaseStream.Position - 1;
-                            }
 
                             // Each record starts with no type, so types with no case here, or
                             // whose case assigns no type, stay without one and are skipped below.
@@ -316,9 +315,8 @@ namespace Tools.Controllers
                             }
                             if (skip == false) { dtGps.AddGpsRow(nGpsRows); };
 
-                            // indexLine counts bytes, so this value can go past 100. The check on
-                            // the next line keeps it from being assigned to the bar.
-                            var procentoDokonceni = Convert.ToInt32((indexLine * 100) / numberOfLines);
+                            // indexLine counts bytes, so it is turned into a record count first.
+                            var procentoDokonceni = Convert.ToInt32((indexLine / 16 * 100) / numberOfLines);
 
                             if (procentoDokonceni <= bar.Maximum) bar.Value = procentoDokonceni;
                             indexLine = indexLine + 16;
@@ -721,6 +719,10 @@ namespace Tools.Controllers
                     {
                         MessageBox.Show(except.ToString());
                         bar.Value = 0;
+                        // A failed sorted save still takes its null and security markers out of
+                        // the table; no loaded or edited point has either type.
+                        foreach (var marker in dtGps.Where(r => r.typ == LStrings.NullPoint || r.typ == LStrings.SecPoint).ToList())
+                            dtGps.RemoveGpsRow(marker);
                     }
                     finally
                     {
