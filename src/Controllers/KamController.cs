@@ -76,9 +76,9 @@ namespace Tools.Controllers
                             }
                             catch (Exception)
                             {
-                                // The first unreadable line stops note parsing, and later lines
-                                // are ignored.
-                                break;
+                                // An unreadable line, such as one whose id is no number, is
+                                // skipped, and parsing goes on with the next line.
+                                continue;
                             }
                         }
 
@@ -146,14 +146,13 @@ namespace Tools.Controllers
                             // bytes long. Since the && short-circuits, the byte is only read and
                             // rewound when the type is 132.
                             if (kodTypu == 132 && br.ReadByte() == 162)
-                            {
                                 skip = true;
+                            if (kodTypu == 132)
                                 br.BaseStream.Position = br.BaseStream.Position - 1;
-                            }
 
-                            // Types with no case here, or whose case assigns no type, leave
-                            // typ.SelectedItem as it was set by the previous record, so such a
-                            // record takes on the previous record's type and is added under it.
+                            // Each record starts with no type, so types with no case here, or
+                            // whose case assigns no type, stay without one and are skipped below.
+                            typ.SelectedItem = null;
                             switch (kodTypu)
                             {
                                 // Never reached, because type 0 ends the loop above.
@@ -244,7 +243,7 @@ namespace Tools.Controllers
                                     break;
                             }
 
-                            // SelectedItem can only be null before any record has set a type.
+                            // SelectedItem is null for a type that has no name in the editor.
                             if (typ.SelectedItem == null)
                                 skip = true;
 
@@ -316,9 +315,8 @@ namespace Tools.Controllers
                             }
                             if (skip == false) { dtGps.AddGpsRow(nGpsRows); };
 
-                            // indexLine counts bytes, so this value can go past 100. The check on
-                            // the next line keeps it from being assigned to the bar.
-                            var procentoDokonceni = Convert.ToInt32((indexLine * 100) / numberOfLines);
+                            // indexLine counts bytes, so it is turned into a record count first.
+                            var procentoDokonceni = Convert.ToInt32((indexLine / 16 * 100) / numberOfLines);
 
                             if (procentoDokonceni <= bar.Maximum) bar.Value = procentoDokonceni;
                             indexLine = indexLine + 16;
@@ -361,9 +359,9 @@ namespace Tools.Controllers
             catch (EndOfStreamException)
             {
                 bar.Value = 0;
-                // On a truncated file the second-to-last grid row is removed, which assumes the
-                // grid shows a new-row line at the end.
-                tabulka.Rows.Remove(tabulka.Rows[tabulka.Rows.Count - 2]);
+                // On a truncated file the cut-off last record is not loaded, and the grid shows the
+                // complete records read before it.
+                tabulka.DataSource = bs;
                 tabulka.Sort(tabulka.Columns["ColumnID"], ListSortDirection.Ascending);
             }
             catch (ConstraintException)
@@ -721,6 +719,10 @@ namespace Tools.Controllers
                     {
                         MessageBox.Show(except.ToString());
                         bar.Value = 0;
+                        // A failed sorted save still takes its null and security markers out of
+                        // the table; no loaded or edited point has either type.
+                        foreach (var marker in dtGps.Where(r => r.typ == LStrings.NullPoint || r.typ == LStrings.SecPoint).ToList())
+                            dtGps.RemoveGpsRow(marker);
                     }
                     finally
                     {

@@ -98,9 +98,10 @@ namespace Tools.Controllers
                         else
                         {
                             // No '?' was found, so the whole file is data and reading starts from
-                            // its last byte.
+                            // its last byte; the pages are counted as above.
                             FirstDataPosition = _br.BaseStream.Length - 1;
                             Position = FirstDataPosition;
+                            AllPages = Convert.ToInt32(Position / DefaultLengthToRead);
                         }
                     }
                     catch (ArgumentOutOfRangeException)
@@ -250,7 +251,7 @@ namespace Tools.Controllers
                         // first record, which can start partway through a record.
                         if (!radky[y].StartsWith("$")) {
                             if (y == radky.Length - 1)
-                                y--;
+                                continue;
                             if (y == 0)
                                 continue;
                         }
@@ -770,10 +771,9 @@ namespace Tools.Controllers
                         // to parse, so the round trip keeps whole seconds and drops the fractional
                         // part.
                         date = DateTime.ParseExact(date.ToString("{0:dd.MM.yyyy HH:mm:ss}"), "{0:dd.MM.yyyy HH:mm:ss}", CultureInfo.CurrentCulture.DateTimeFormat);
-                        // The fix time is made as UTC with the user's hour offset already added,
-                        // and ToLocalTime then converts it by the machine's time zone as well.
-                        DateTime utcDate = date.ToLocalTime();
-                        row[4] = utcDate;
+                        // The fix time is UTC with the user's hour offset added; the machine's
+                        // time zone does not move it again.
+                        row[4] = date;
                         row[6] = latitude;
                         row[7] = longitude;
 
