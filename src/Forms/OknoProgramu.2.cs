@@ -664,9 +664,10 @@ namespace Tools.Forms
         {
             AssignPoiModelToControls();
            
-            // The service-point box starts checked only for the Beltronics975e radar module.
-            // AssignPoiModelToControls may then also set it from the stored bit.
-            checkBoxServisniBod.Checked = _baseDeviceInfo.RadarModule.RadarModuleType == ERadarModule.Beltronics975e;
+            // The service-point box is checked for the Beltronics975e radar module. For other
+            // modules it keeps the stored bit that AssignPoiModelToControls has set.
+            if (_baseDeviceInfo.RadarModule.RadarModuleType == ERadarModule.Beltronics975e)
+                checkBoxServisniBod.Checked = true;
            
             // Called directly with null arguments so the model picks up the control states before
             // they are saved to the device.
