@@ -141,21 +141,27 @@ namespace Tools.Tests
             using (var log = new LogFile())
             using (var okno = Window())
             {
-                SmallLog(log.Path, 4096);
-                Answering(_ => Invoke(okno, "ButtonNactiLogClick"), log.Path);
-                okno.logGrid.SelectAll();
                 var column = MainWindowTests.Field<DataGridViewColumn>(okno, "ColumnLogMap").Index;
-
-                var messages = Answering(_ =>
+                Action<string[]> mapAll = bodies =>
                 {
-                    Invoke(okno, "LogGridCellMouseDown", okno.logGrid, new DataGridViewCellMouseEventArgs(column, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-                    Invoke(okno, "LogGridCellContentClick", okno.logGrid, new DataGridViewCellEventArgs(column, 0));
-                });
+                    SmallLog(log.Path, 4096, bodies);
+                    Answering(_ => Invoke(okno, "ButtonNactiLogClick"), log.Path);
+                    okno.logGrid.SelectAll();
+                    var messages = Answering(_ =>
+                    {
+                        Invoke(okno, "LogGridCellMouseDown", okno.logGrid, new DataGridViewCellMouseEventArgs(column, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                        Invoke(okno, "LogGridCellContentClick", okno.logGrid, new DataGridViewCellEventArgs(column, 0));
+                    });
 
-                Assert.Empty(messages);
-                Assert.Same(MainWindowTests.Field<Control>(okno, "PanelGeo"), okno.PanelMain.SelectedPage);
-                var markers = MainWindowTests.Field<GMapControl>(okno, "gMapControl").Overlays.Single(o => o.Id == "GpsOverlay").Markers;
-                Assert.Equal(Shown(okno).Count(r => r.Item3 != LStrings.NotFound), markers.Count);
+                    Assert.Empty(messages);
+                    Assert.Same(MainWindowTests.Field<Control>(okno, "PanelGeo"), okno.PanelMain.SelectedPage);
+                    var markers = MainWindowTests.Field<GMapControl>(okno, "gMapControl").Overlays.Last(o => o.Id == "GpsOverlay").Markers;
+                    Assert.Equal(Shown(okno).Count(r => r.Item3 != LStrings.NotFound), markers.Count);
+                };
+
+                mapAll(new string[0]);
+                // A record placed by the GPS module's binary fix alone has a position but no speed.
+                mapAll(new[] { "GBIN0083D600,01CAAE60,00F0,0000,005A,08,0C,01,00050126,00000030", "LORRIRIA_EXT,00,S92,RADAR_CZ,K,1" });
             }
         }
 
@@ -215,12 +221,12 @@ namespace Tools.Tests
         /// <summary>
         /// A short log of one trip as the device writes it: a start without a fix, voltage, voltage
         /// and temperature, a radar alarm and the end of the trip, then unused space up to size.
-        /// Its two fixes lie half a minute before and after midnight.
+        /// Its two fixes lie half a minute before and after midnight. Records given replace it.
         /// </summary>
-        private static void SmallLog(string path, int size)
+        private static void SmallLog(string path, int size, params string[] bodies)
         {
             var log = new StringBuilder();
-            foreach (var body in new[]
+            foreach (var body in bodies.Length > 0 ? bodies : new[]
             {
                 "LORRIRIA_Novy start:70,PII,08",
                 "GPRMC,235930.00,A,5006.0000,N,01424.0000,E,27.0,90.0,040126,,,A",

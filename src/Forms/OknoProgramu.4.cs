@@ -718,17 +718,17 @@ namespace Tools.Forms
         private static double getMaxSpeed(DataGridViewSelectedRowCollection rows)
         {
             var maxSpeed = rows.Cast<DataGridViewRow>()
-                .Where(r => ((PtData.LogRow)((DataRowView)(r.DataBoundItem)).Row).SPEED.GetType() != typeof(System.DBNull))
-                .Max(r => ((PtData.LogRow)((DataRowView)(r.DataBoundItem)).Row).SPEED);
-            return maxSpeed;
+                .Where(r => ((DataRowView)(r.DataBoundItem)).Row["SPEED"].GetType() != typeof(System.DBNull))
+                .Max(r => (double?)((PtData.LogRow)((DataRowView)(r.DataBoundItem)).Row).SPEED);
+            return maxSpeed ?? 0;
         }
         private static double getMinSpeed(DataGridViewSelectedRowCollection rows)
         {
 
             var minSpeed = rows.Cast<DataGridViewRow>()
-                 .Where(r => ((PtData.LogRow)((DataRowView)(r.DataBoundItem)).Row).SPEED.GetType() != typeof(System.DBNull))
-                .Min(r => ((PtData.LogRow)((DataRowView)(r.DataBoundItem)).Row).SPEED);
-            return minSpeed;
+                 .Where(r => ((DataRowView)(r.DataBoundItem)).Row["SPEED"].GetType() != typeof(System.DBNull))
+                .Min(r => (double?)((PtData.LogRow)((DataRowView)(r.DataBoundItem)).Row).SPEED);
+            return minSpeed ?? 0;
         }
 
         private static List<GMapProvider> FilterProvidersList()

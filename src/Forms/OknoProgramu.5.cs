@@ -106,7 +106,7 @@ namespace Tools.Forms
                                     ToolTipText = rowGps.Cells[4].Value.ToString(),
                                     ToolTipMode = MarkerTooltipMode.OnMouseOver,
                                     Bearing = angle,
-                                    Speed = ((PtData.LogRow)((DataRowView)rowGps.DataBoundItem).Row).SPEED,
+                                    Speed = ((DataRowView)rowGps.DataBoundItem).Row["SPEED"] as double?,
                                     Tag = rowGps
                                 };
 
