@@ -545,7 +545,7 @@ namespace Tools.Forms
 
                 // Writes only when the selected type differs from the cell's value. This avoids a
                 // rewrite loop through the grid's change events.
-                if (poiDatabase.CurrentRow != null && !poiDatabase.CurrentCell.Value.ToString().Equals(s.SelectedItem.ToString()))
+                if (poiDatabase.CurrentRow != null && s.SelectedItem != null && !poiDatabase.CurrentCell.Value.ToString().Equals(s.SelectedItem.ToString()))
                 {
                     poiDatabase.CurrentRow.Cells[0].Value = s.SelectedItem.ToString();
 
