@@ -84,6 +84,40 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void EmptyCoordinateIsRefusedWithItsMessage()
+        {
+            using (var card = new DeviceCard())
+            using (var okno = OpenEditor(card))
+            {
+                var grid = MainWindowTests.Field<DataGridView>(okno, "poiDatabase");
+                var gps = MainWindowTests.Field<PtData>(okno, "ptData").Gps;
+                foreach (var column in new[] { 4, 5 })
+                {
+                    using (new Dialogs(Press("OK")))
+                        Assert.False(Edit(grid, 6, column, ""));
+                    grid.CancelEdit();
+                }
+                Assert.Equal(new[] { 50.007478, 14.165842 }, new[] { Point(gps, 6).sirka, Point(gps, 6).delka });
+            }
+        }
+
+        [Fact]
+        public void TypeBoxLeftWithNothingSelectedKeepsThePointsType()
+        {
+            using (var card = new DeviceCard())
+            using (var okno = OpenEditor(card))
+            {
+                var grid = MainWindowTests.Field<DataGridView>(okno, "poiDatabase");
+                grid.CurrentCell = Row(grid, 6).Cells[0];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = -1;
+                grid.EndEdit();
+
+                Assert.Equal(LStrings.StationarySpeedcamera, Point(MainWindowTests.Field<PtData>(okno, "ptData").Gps, 6).typ);
+            }
+        }
+
+        [Fact]
         public void SearchFindsAPointByItsNote()
         {
             using (var card = new DeviceCard())

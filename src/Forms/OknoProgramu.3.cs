@@ -430,10 +430,12 @@ namespace Tools.Forms
                             }
                             else
                                 poiDatabase.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = degLatitude;
+                            return;
                         }
 
-                        // A plain decimal latitude must lie within -90 to 90 inclusive.
-                        if (Convert.ToDouble(e.FormattedValue) > 90 || Convert.ToDouble(e.FormattedValue) < -90)
+                        // A plain decimal latitude must lie within -90 to 90 inclusive. Empty text
+                        // parses to NaN where the culture's NaN symbol is empty, and is refused.
+                        if (Convert.ToDouble(e.FormattedValue) > 90 || Convert.ToDouble(e.FormattedValue) < -90 || double.IsNaN(Convert.ToDouble(e.FormattedValue)))
                         {
                             MessageBox.Show(LStrings.Value + e.FormattedValue + LStrings.ValueNotAllowed90);
                             e.Cancel = true;
@@ -442,7 +444,13 @@ namespace Tools.Forms
                     }
                     catch (Exception)
                     {
-                        return;
+                        // Only a number typed with a dot, which DatabazeDataError stores with a
+                        // comma, passes here; any other text is refused.
+                        double value;
+                        if (double.TryParse(Convert.ToString(e.FormattedValue).Replace(@".", @","), out value) && value <= 90 && value >= -90)
+                            return;
+                        MessageBox.Show(LStrings.Value + e.FormattedValue + LStrings.ValueNotAllowed90);
+                        e.Cancel = true;
                     }
                 }
 
@@ -472,13 +480,12 @@ namespace Tools.Forms
                             }
                             else
                                 poiDatabase.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = degLatitude;
-                            // Unlike latitude, this returns right after the converted value is
-                            // stored.
                             return;
                         }
 
-                        // A plain decimal longitude must lie within -180 to 180 inclusive.
-                        if (Convert.ToDouble(e.FormattedValue) > 180 || Convert.ToDouble(e.FormattedValue) < -180)
+                        // A plain decimal longitude must lie within -180 to 180 inclusive. Empty text
+                        // parses to NaN where the culture's NaN symbol is empty, and is refused.
+                        if (Convert.ToDouble(e.FormattedValue) > 180 || Convert.ToDouble(e.FormattedValue) < -180 || double.IsNaN(Convert.ToDouble(e.FormattedValue)))
                         {
                             MessageBox.Show(LStrings.Value + e.FormattedValue + LStrings.ValueNotAllowed180);
                             e.Cancel = true;
@@ -486,6 +493,12 @@ namespace Tools.Forms
                     }
                     catch (Exception)
                     {
+                        // As for latitude, only a number typed with a dot passes here.
+                        double value;
+                        if (double.TryParse(Convert.ToString(e.FormattedValue).Replace(@".", @","), out value) && value <= 180 && value >= -180)
+                            return;
+                        MessageBox.Show(LStrings.Value + e.FormattedValue + LStrings.ValueNotAllowed180);
+                        e.Cancel = true;
                     }
                 }
             }
