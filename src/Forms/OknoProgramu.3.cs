@@ -922,7 +922,7 @@ namespace Tools.Forms
 
             if (comboBoxProvider.SelectedValue != null)
             {
-                if (Settings.Default.Properties["MapProvider"].DefaultValue != comboBoxProvider.SelectedValue)
+                if (!Equals(Settings.Default.Properties["MapProvider"].DefaultValue, comboBoxProvider.SelectedValue))
                     Settings.Default.MapProviderChanged = true;
 
                 Settings.Default.MapProvider = comboBoxProvider.SelectedValue.ToString();
