@@ -121,6 +121,8 @@ namespace Tools.Forms
 
         private void ButtonKnihaJizdUlozitNaDiskClick(object sender, EventArgs e)
         {
+            // One copy at a time: the worker cannot start again while it runs.
+            if (backgroundWorkerCopyLog.IsBusy) return;
             openFileDialog1.Filter = LStrings.FilterImg;
             openFileDialog1.FileName = @"log";
             openFileDialog1.InitialDirectory = @" ";
@@ -153,9 +155,9 @@ namespace Tools.Forms
                                                                    Tools.Progressbar.Progressbar.UpdateProgress(progressBar1.Minimum, progressBar1);
                                                                }));
                 //copy log
-                var fileOriginal = new FileStream(_cestakLoguPuv, FileMode.Open);
+                using var fileOriginal = new FileStream(_cestakLoguPuv, FileMode.Open);
                 var readerOriginal = new BinaryReader(fileOriginal, Encoding.Default);
-                var fileCopy = new FileStream(_cestakLoguCopy, FileMode.Create);
+                using var fileCopy = new FileStream(_cestakLoguCopy, FileMode.Create);
                 var writerCopy = new BinaryWriter(fileCopy, Encoding.Default);
 
                 // Progress step as a percentage of the file per 20,000,000-byte chunk, e.g. a
@@ -183,9 +185,10 @@ namespace Tools.Forms
             }
             catch (Exception ex)
             {
-                // Any I/O error is shown to the user and ends the copy. Streams opened before the
-                // failure are not closed on this path.
+                // Any I/O error is shown to the user and ends the copy, which then counts as
+                // cancelled. The streams opened are closed as the try block is left.
                 MessageBox.Show(ex.ToString());
+                e.Cancel = true;
             }
         }
 
@@ -200,10 +203,10 @@ namespace Tools.Forms
         {
             try
             {
-                labelProgressBar.Text = LStrings.Done;
-                Tools.Progressbar.Progressbar.UpdateProgress(progressBar1.Maximum, progressBar1);
-                // Blocks the UI thread so the "done" text and the full bar stay visible before
-                // both are reset.
+                labelProgressBar.Text = e.Cancelled ? LStrings.Error : LStrings.Done;
+                Tools.Progressbar.Progressbar.UpdateProgress(e.Cancelled ? progressBar1.Value : progressBar1.Maximum, progressBar1);
+                // Blocks the UI thread so the result text and the bar stay visible before both
+                // are reset.
                 Thread.Sleep(600);
                 labelProgressBar.Text = string.Empty;
 
