@@ -332,9 +332,9 @@ namespace Tools.Forms
         void PanelDolniBannerPaint(object sender, PaintEventArgs e)
         {
             Graphics gfx = e.Graphics;
-            var blackBrush = new SolidBrush(Color.White);
+            using var blackBrush = new SolidBrush(Color.White);
             var c = LStrings.ProtectorFooter + _curVersion;
-            var f = new Font(SystemFonts.DefaultFont.Name, SystemFonts.DefaultFont.Size);
+            using var f = new Font(SystemFonts.DefaultFont.Name, SystemFonts.DefaultFont.Size);
             // The text is placed vertically at (panel height − font size) / 2.6, rounded to the
             // nearest whole number. For example, a 30 px panel with an 8.25 pt font gives 21.75 /
             // 2.6 ≈ 8.37, so y = 8.
@@ -342,7 +342,7 @@ namespace Tools.Forms
             var rectangle2 = new Rectangle(0, 0, panelDolni.Width, panelDolni.Height);
             // An angle of 270 degrees runs the gradient vertically across the full panel, drawn
             // before the text so the text stays on top.
-            var lgb = new LinearGradientBrush(rectangle2, Color.FromArgb(71, 71, 70), Color.FromArgb(14, 14, 14), 270F);
+            using var lgb = new LinearGradientBrush(rectangle2, Color.FromArgb(71, 71, 70), Color.FromArgb(14, 14, 14), 270F);
             gfx.FillRectangle(lgb, rectangle2);
             gfx.DrawString(c, f, blackBrush, p);
         }
