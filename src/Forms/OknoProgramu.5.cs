@@ -331,8 +331,12 @@ namespace Tools.Forms
                                        select r).FirstOrDefault(x => Convert.ToString(x.Cells[column.Name].Value).ToLower().Trim().Contains(textBoxSearch.Text.ToLower().Trim()));
 
                 // The map column has no values, and a hidden column's cell cannot become current.
+                // The first column that matches keeps the selection.
                 if (row != null && column.Visible)
+                {
                     poiDatabase.CurrentCell = row.Cells[column.Name];
+                    break;
+                }
             }
             Cursor = Cursors.Default;
         }
