@@ -649,6 +649,7 @@ namespace Tools.Forms
             if (File.Exists("rjcfg.txt") && File.Exists("cfg.txt"))
             {
                 var stamp = GetStampForUser();
+                if (stamp == null) return;
                 var dir = Resources.DefaultFtpSettingsLocation + stamp;
                 var zipFilePath = GetZipFileName(Path.GetTempPath() + stamp + Resources.ZipExtension);
 
