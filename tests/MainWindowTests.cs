@@ -1,4 +1,3 @@
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Tools.Forms;
@@ -25,17 +24,6 @@ namespace Tools.Tests
                 Assert.Equal(LStrings.DatNalezena, Field<Label>(okno, "labelDatabazeNenalezena").Text);
                 Assert.True(Field<CheckBox>(okno, "checkBoxlabelRadar").Checked);
                 Assert.True(Field<CheckBox>(okno, "checkBoxLabelLaser").Checked);
-            }
-        }
-
-        [Fact]
-        public void StartKeepsTheStoredServicePointsOfARadarOtherThanThe975e()
-        {
-            using (var card = new DeviceCard())
-            using (var okno = new OknoProgramu())
-            {
-                Assert.True(Field<CheckBox>(okno, "checkBoxServisniBod").Checked);
-                Assert.Contains("POVOLENE_BODY1 = 0,0,0,0,0,0,0,192", File.ReadAllText(card["cfg.txt"]));
             }
         }
 

@@ -131,9 +131,9 @@ namespace Tools.Tests
                     Invoke(okno, "ButtonNastaveniPoiClick");
                     predCfg = Lines(card, "cfg.txt");
                     predRjcfg = Lines(card, "rjcfg.txt");
-                    // Service points are on only with the 975 radar module: the start cleared them.
-                    Assert.Contains("POVOLENE_BODY1 = 0,0,0,0,0,0,0,64", predCfg);
-                    Assert.False(Field<CheckBox>(okno, "checkBoxServisniBod").Checked);
+                    // The card's service points stay on with its radar module, which is not the 975.
+                    Assert.Contains("POVOLENE_BODY1 = 0,0,0,0,0,0,0,192", predCfg);
+                    Assert.True(Field<CheckBox>(okno, "checkBoxServisniBod").Checked);
                     Field<CheckBox>(okno, "checkBoxVideoSurveillance").Checked = false;
                     Field<CheckBox>(okno, "checkBoxAllowedLimitsAlarm").Checked = true;
                     Invoke(okno, "ButtonSaveClick");
@@ -208,7 +208,7 @@ namespace Tools.Tests
                 Field<TrackBar>(okno, "trackBarVolume").Value = 8;
                 Field<TrackBar>(okno, "trackBarMutedVolume").Value = 7;
                 Answering(DialogResult.No, () => Invoke(okno, "ButtonNastaveniPoiClick"));
-                Field<CheckBox>(okno, "checkBoxServisniBod").Checked = true;
+                Field<CheckBox>(okno, "checkBoxServisniBod").Checked = false;
                 Answering(DialogResult.No, () => Invoke(okno, "ButtonModulLaserClick"));
                 File.WriteAllLines(card["rjcfg.txt"], Lines(card, "rjcfg.txt").Select(r => r.StartsWith("FILTR_RYCHLOSTI_AL") ? "FILTR_RYCHLOSTI_AL = 0" : r));
 
@@ -216,7 +216,7 @@ namespace Tools.Tests
                 Assert.Equal(0, Field<TrackBar>(okno, "trackBarSpeedFilterAll").Value);
                 Assert.True(Field<CheckBox>(okno, "checkBoxSpeedFilterAll").Checked);
                 Invoke(okno, "ButtonNastaveniPoiClick");
-                Assert.False(Field<CheckBox>(okno, "checkBoxServisniBod").Checked);
+                Assert.True(Field<CheckBox>(okno, "checkBoxServisniBod").Checked);
                 Invoke(okno, "ButtonUzivatelskeNastaveniClick");
                 Assert.True(Field<CheckBox>(okno, "checkBoxMute").Checked);
                 Assert.Equal(3, Field<TrackBar>(okno, "trackBarMutedVolume").Value);
