@@ -106,7 +106,7 @@ namespace Tools.Forms
                                     ToolTipText = rowGps.Cells[4].Value.ToString(),
                                     ToolTipMode = MarkerTooltipMode.OnMouseOver,
                                     Bearing = angle,
-                                    Speed = ((PtData.LogRow)((DataRowView)rowGps.DataBoundItem).Row).SPEED,
+                                    Speed = ((DataRowView)rowGps.DataBoundItem).Row["SPEED"] as double?,
                                     Tag = rowGps
                                 };
 
@@ -331,8 +331,12 @@ namespace Tools.Forms
                                        select r).FirstOrDefault(x => Convert.ToString(x.Cells[column.Name].Value).ToLower().Trim().Contains(textBoxSearch.Text.ToLower().Trim()));
 
                 // The map column has no values, and a hidden column's cell cannot become current.
+                // The first column that matches keeps the selection.
                 if (row != null && column.Visible)
+                {
                     poiDatabase.CurrentCell = row.Cells[column.Name];
+                    break;
+                }
             }
             Cursor = Cursors.Default;
         }
@@ -645,6 +649,7 @@ namespace Tools.Forms
             if (File.Exists("rjcfg.txt") && File.Exists("cfg.txt"))
             {
                 var stamp = GetStampForUser();
+                if (stamp == null) return;
                 var dir = Resources.DefaultFtpSettingsLocation + stamp;
                 var zipFilePath = GetZipFileName(Path.GetTempPath() + stamp + Resources.ZipExtension);
 
