@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security;
-using System.Security.Permissions;
 using System.Windows.Forms;
 using Tools.Domain;
 using Tools.Forms;
