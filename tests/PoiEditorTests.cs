@@ -87,19 +87,14 @@ namespace Tools.Tests
         public void PointOfATypeWithoutNameAndACutOffLastPointAreLeftOutOfTheLoad()
         {
             using (var card = new DeviceCard())
-            using (var okno = new OknoProgramu())
             {
-                okno.Show();
-                Call(okno, "GoToGpsEditorMenuItemClick");
                 // Point 4 is given type 5, and the file ends part way through its last point, 9.
                 var kam = System.IO.File.ReadAllBytes(card["kam.dat"]);
                 kam[Enumerable.Range(0, kam.Length / 16).Single(i => BitConverter.ToInt32(kam, i * 16 + 12) == 4) * 16] = 5;
                 System.IO.File.WriteAllBytes(card["cut.dat"], kam.Take(kam.Length - 8).ToArray());
                 System.IO.File.Copy(card["kam.dat.txt"], card["cut.dat.txt"]);
-                using (new Dialogs(File(card["cut.dat"])))
-                    Call(okno, "ButtonNactiDatabaziClick");
-
-                Assert.Equal(new[] { 1, 2, 3, 5, 6, 7, 10, 11, 12 }, MainWindowTests.Field<DataGridView>(okno, "poiDatabase").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ColumnID"].Value));
+                using (var okno = OpenEditor(card, "cut.dat"))
+                    Assert.Equal(new[] { 1, 2, 3, 5, 6, 7, 10, 11, 12 }, MainWindowTests.Field<DataGridView>(okno, "poiDatabase").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ColumnID"].Value));
             }
         }
 
@@ -258,14 +253,14 @@ namespace Tools.Tests
         }
 
         /// <summary>
-        /// The main window on the POI editor page with the card's kam.dat loaded.
+        /// The main window on the POI editor page with a database of the card loaded, kam.dat unless named.
         /// </summary>
-        private static OknoProgramu OpenEditor(DeviceCard card)
+        private static OknoProgramu OpenEditor(DeviceCard card, string database = "kam.dat")
         {
             var okno = new OknoProgramu();
             okno.Show();
             Call(okno, "GoToGpsEditorMenuItemClick");
-            using (new Dialogs(File(card["kam.dat"])))
+            using (new Dialogs(File(card[database])))
                 Call(okno, "ButtonNactiDatabaziClick");
             return okno;
         }
